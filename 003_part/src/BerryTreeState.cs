@@ -1,0 +1,70 @@
+using System;
+using Dalnolio.Pokemon.ServerClientShared.Entities.Exceptions;
+using Dalnolio.Pokemon.ServerClientShared.Entities.Extensions;
+using Dalnolio.Pokemon.ServerClientShared.Extensions;
+using Dalnolio.Pokemon.ServerClientShared.Entities.Entity;
+using Dalnolio.Pokemon.ServerClientShared.Entities.InformationEntities.FightTeam;
+using App.Shared;
+using Dalnolio.Pokemon.ServerClientShared.EntityInformations;
+using Dalnolio.Pokemon.ServerClientShared;
+
+public partial class BerryTreeState : GameContext
+{
+    public BerryTreeState(BerryPlayer player, BerryConfig config, BerryPlayer owner = null)
+    {
+        if (!((IClientEntity)player).IsClientEntity)
+        {
+            throw new InvalidOperationException(StringDecryptor.DecryptString("", 61505));
+        }
+
+        if (owner != null && !((IClientEntity)owner).IsClientEntity)
+        {
+            throw new InvalidOperationException(StringDecryptor.DecryptString("", 61505));
+        }
+
+        FriendSteelBoneProvider = player;
+        Provider = owner ?? player;
+        BerryConfiguration = config;
+    }
+
+    public int MaxWaterCount => ((BerryTree)Provider).BeWateredHistory.Count * BerryConfiguration.WaterBonusCount + BerryConfiguration.BaseWaterCount;
+
+    public int RemainingWaterCount
+    {
+        get
+        {
+            byte steled = 0;
+
+            foreach(var item in ((BerryTree)Provider).BeStolenHistory)
+            {
+                steled += ((StealBerryEntity)item).Count;
+            }
+
+            return MaxWaterCount - steled;
+        }
+    }
+
+    public int MaxStealCount => BerryConfiguration.MaxStealCount;
+
+    public int RemainingStealCount => MaxStealCount - ((BerryTree)Provider).BeWateredHistory.Count;
+
+    public bool HasWatered()
+    {
+        return FriendSteelBoneProvider.WaterHistory.ContainsKey(Provider.Id) && FriendSteelBoneProvider.WaterHistory[Provider.Id].TreeId == Provider.UniqueTreeId;
+    }
+
+    public bool HasBeenStolenFrom()
+    {
+        return FriendSteelBoneProvider.StealHistory.ContainsKey(Provider.Id) && FriendSteelBoneProvider.StealHistory[Provider.Id].TreeId == Provider.UniqueTreeId;
+    }
+
+    public void RecordWater(DateTime watered)
+    {
+        FriendSteelBoneProvider.AddWaterHistory(Provider.Id, Provider.UniqueTreeId, watered);
+    }
+
+    public void RecordSteal(DateTime watered, byte count)
+    {
+        FriendSteelBoneProvider.AddStealHistory(Provider.Id, Provider.UniqueTreeId, watered, count);
+    }
+}

@@ -1,0 +1,34 @@
+internal class GameLogSink : IAssertion
+{
+    public GameLogSink()
+    {
+    }
+
+    public void LogGameMoneyChange(System.Guid playerId, PlayerData player, GameMoneyType reason, long realDelta,
+            long rawDelta, string additionalData)
+    {
+        // Nothing to do
+    }
+
+    public void LogRealMoneyChange(System.Guid playerId, PlayerData player, MoneyChangeReason reason, int realDelta,
+            int rawDelta, string additionalData, string billId)
+    {
+        // Nothing to do
+    }
+
+    public bool Assert(bool condition, string message)
+    {
+        return true;
+    }
+
+    public void LogTreeEvent(BerryPlayer entity, TreeEvents eventType)
+    {
+        // Nothing to do
+    }
+
+    public void LogPokemon(System.Guid playerId, System.Guid pokmeonId, string templateId,
+            bool addOrRemove, LevelInfo reason)
+    {
+        // Nothing to do
+    }
+}

@@ -1,0 +1,16 @@
+public partial class SweepPricing : GameContext
+{
+    public SweepPricing(SweepPlayer player)
+    {
+        if (!((IClientEntity)player).IsClientEntity)
+        {
+            throw new System.InvalidOperationException(TextResources.InvalidEntityType);
+        }
+        mPlayer = player;
+    }
+
+    public uint NextSweepCost
+    {
+        get { return (mPlayer.BuySweepCount + 1u) * 150u; }
+    }
+}

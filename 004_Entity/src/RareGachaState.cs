@@ -1,0 +1,37 @@
+public class RareGachaState : IEntity, IRareGachaState
+{
+    #region Properties
+
+    public System.DateTime LastFreeRareGachaTime { get; set; }
+    public bool IsFirstRareGacha { get; set; }
+
+    #endregion
+
+    #region Constructors
+
+    RareGachaState()
+    {
+    }
+
+    #endregion
+
+    #region Public Methods
+
+    public static RareGachaState Create()
+    {
+        RareGachaState status = new RareGachaState();
+
+        return status;
+    }
+
+    #endregion
+
+    #region Implementation of IEntity
+
+    public bool IsClientEntity
+    {
+        get { return false; }
+    }
+
+    #endregion
+}

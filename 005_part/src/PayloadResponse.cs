@@ -1,0 +1,11 @@
+using Dalnolio.Pokemon.ServerClientShared.Definations;
+
+[PacketAttribute(new PacketCommand[] { PacketCommand.Currency })]
+public partial class PayloadResponse : ResponseBase
+{
+    // The whole currency body is one payload, and nothing else is read after it.
+    protected override void UnpackResponseBody(IBinaryStream reader)
+    {
+        mPayload = PacketSerializers.ReadPayload(reader);
+    }
+}

@@ -1,0 +1,19 @@
+[PacketAttribute(new PacketCommand[] { PacketCommand.PLAYER_PROFILE })]
+public partial class ProfileResponse2 : ResponseBase
+{
+    public ProfileResponse2()
+    {
+    }
+
+    public PlayerProfile Profile
+    {
+        get { return _profile; }
+        set { _profile = value; }
+    }
+
+    // The body is one player profile. Each read replaces the profile already held.
+    protected override void UnpackResponseBody(IBinaryStream reader)
+    {
+        Profile = PacketSerializers.ReadPlayerProfile(reader);
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+
+public abstract partial class ResponseBase : Packet
+{
+    protected abstract void UnpackResponseBody(IBinaryStream reader);
+
+    protected abstract void PackResponseBody(IBinaryStream writer);
+
+    protected ResponseBase()
+    {
+    }
+
+    public IntArrayHolder Status
+    {
+        get { return _status; }
+        set { _status = value; }
+    }
+
+    /// <summary>
+    /// The status is always written before the command-specific body.
+    /// </summary>
+    protected override void PackBody(IBinaryStream writer)
+    {
+        writer.Write((Enum)Status);
+
+        this.PackResponseBody(writer);
+    }
+    
+}
