@@ -27,9 +27,9 @@ public class ArenaChallenger
  
 
     /// <summary>
-    /// Nothing here assigns isClientEntity, so this reads false.
+    /// False until the client marks the copy it holds.
     /// </summary>
-    public bool IsClientEntity { get { return isClientEntity ; } } 
+    public bool IsClientEntity { get { return isClientEntity ; } set { isClientEntity = value ; } } 
 
 
     public int Rank { 

@@ -27,7 +27,7 @@ public class ArenaShop
         set => manualRefreshShopItemsCount = value;
     }
 
-    public bool IsClientEntity { get { return isClientEntity ; } } 
+    public bool IsClientEntity { get { return isClientEntity ; } set { isClientEntity = value ; } } 
 
     public Dictionary<byte, ArenaShopItemInfo> ShopItems { 
         get { return shopItems ; } 

@@ -25,6 +25,10 @@ public class BerryTree : IBerryTree, IEntity, IBerryTree2, IBerryRecords
         {
             return this._IsClientEntity;
         }
+        set
+        {
+            this._IsClientEntity = value;
+        }
     }
 
     public byte TodayWaterCount

@@ -50,13 +50,17 @@ public class DailyPlayerRecord : IPlayerRecord<Player>, IEntity
 		};
 	}
 	/// <summary>
-	/// Only a getter is exposed, and Create does not set this flag.
+	/// Create does not set this flag; the client sets it on the copies it holds.
 	/// </summary>
 	public bool IsClientEntity
 	{
 		get
 		{
 			return this.isClientEntity;
+		}
+		set
+		{
+			this.isClientEntity = value;
 		}
 	}
 }

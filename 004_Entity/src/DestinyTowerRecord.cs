@@ -20,6 +20,8 @@ public class DestinyTowerRecord : IDestinyTowerProgress, IEntity
 
 	private DateTime lastFightWithBossTime;
 
+	private bool isClientEntity;
+
 	/// <summary>
 	/// The constructor is private, so code outside this class must use Create to get an instance.
 	/// </summary>
@@ -82,13 +84,17 @@ public class DestinyTowerRecord : IDestinyTowerProgress, IEntity
 		}
 	}
 	/// <summary>
-	/// This always returns false, whatever state the record is in.
+	/// False until the client marks the copy it holds.
 	/// </summary>
 	public bool IsClientEntity
 	{
 		get
 		{
-			return false;
+			return this.isClientEntity;
+		}
+		set
+		{
+			this.isClientEntity = value;
 		}
 	}
 	// Self-instantiation helper function

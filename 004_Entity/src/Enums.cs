@@ -81,3 +81,7 @@ public enum Tier : byte
     High = 3,
     Highest = 4,
 }
+
+public enum NetMessageChannel
+{
+}

@@ -20,7 +20,7 @@ public class FlagSet : IEntity, IFlaggable
 
     public int[] GetFlagBits()
     {
-        return this.flags.ToArray();
+        return this.flags.ToIntArray();
     }
 
     /// <summary>
@@ -42,11 +42,11 @@ public class FlagSet : IEntity, IFlaggable
 
     public void SetFlag(int bit, bool flag = true)
     {
-        this.flags.SetFlag(bit, flag);
+        this.flags.Set(bit, flag);
     }
 
     public bool HasFlag(int bit)
     {
-        return this.flags.GetFlag(bit);
+        return this.flags.Get(bit);
     }
 }

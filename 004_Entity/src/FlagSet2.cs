@@ -26,7 +26,7 @@ public class FlagSet2 : IEntity, IFlagHolder
 
     public int[] ToIntArray()
     {
-        return m_Bits.IntValue();
+        return m_Bits.ToIntArray();
     }
 
     public static FlagSet2 FromFlags(BigFlags playerFlags)
@@ -41,7 +41,7 @@ public class FlagSet2 : IEntity, IFlagHolder
 
     public bool HasFlag(int bit)
     {
-        return this.m_Bits.HasFlag(bit);
+        return this.m_Bits.Get(bit);
     }
 
     #endregion

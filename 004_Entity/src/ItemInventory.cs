@@ -8,7 +8,7 @@ public class ItemInventory: IEntity, IItemBag
     public Dictionary<string, TemplateWithCount> Items { get; set; }
     #region Properties
 
-    public bool IsClientEntity { get; private set; }
+    public bool IsClientEntity { get; set; }
     #endregion
 
     #region Constructors
@@ -42,6 +42,18 @@ public class ItemInventory: IEntity, IItemBag
             return 0;
         }
     } 
+
+    /// <summary>
+    /// The stack of templateId when it holds at least count items, else null.
+    /// </summary>
+    public TemplateWithCount HasEnoughItem(string templateId, int count)
+    {
+        TemplateWithCount item;
+        if (Items.TryGetValue(templateId, out item) && item.Count >= count) {
+            return item;
+        }
+        return null;
+    }
 
     #endregion
 

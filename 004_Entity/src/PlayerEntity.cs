@@ -4,15 +4,14 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Player state shared by client and server. Identity, level, guild and fight-point members
-/// delegate to m_PlayerEntityBase, which the private constructor never sets, so those members throw
-/// until something assigns it.
+/// delegate to m_PlayerEntityBase, the Player that Create is given.
 /// </summary>
 public class PlayerEntity : IPlayer, IEquatable<IPlayer>, IEntity, IPlayerProgress
 {
     #region 父类成员与方法
 
     private bool m_IsClientEntity;
-    public bool IsClientEntity { get { return m_IsClientEntity; } }
+    public bool IsClientEntity { get { return m_IsClientEntity; } set { m_IsClientEntity = value; } }
 
     /// <summary>
     /// Private, so instances cannot be built with new outside the class; no collection field is
@@ -20,6 +19,17 @@ public class PlayerEntity : IPlayer, IEquatable<IPlayer>, IEntity, IPlayerProgre
     /// </summary>
     private PlayerEntity()
     {
+    }
+
+    /// <summary>
+    /// Wraps player as the base the identity members delegate to; collections stay null until the
+    /// caller assigns them.
+    /// </summary>
+    public static PlayerEntity Create(Player player)
+    {
+        PlayerEntity entity = new PlayerEntity();
+        entity.m_PlayerEntityBase = player;
+        return entity;
     }
 
     //出战宠物id列表，列表长度决定可出战宠物数量
@@ -236,6 +246,15 @@ public class PlayerEntity : IPlayer, IEquatable<IPlayer>, IEntity, IPlayerProgre
    /// Key is the relic subcategory; the value is a signed 16-bit count.
    /// </summary>
    public Dictionary<RelicKind, Int16> Relics { get { return m_Relics; } set { m_Relics = value; } }
+	/// <summary>
+	/// Adds delta to the count of kind, which starts at 0 when absent.
+	/// </summary>
+	public void ChangeRelics(RelicKind kind, Int16 delta)
+	{
+		Int16 count;
+		m_Relics.TryGetValue(kind, out count);
+		m_Relics[kind] = (Int16)(count + delta);
+	}
 
     //工会签到时间
     private DateTime m_LastGuildCheckInTime;

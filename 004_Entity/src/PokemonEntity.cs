@@ -21,6 +21,10 @@ public class Pokemon2 : IEntity, IPokemon
         {
             return this._IsClientEntity;
         }
+        set
+        {
+            this._IsClientEntity = value;
+        }
     }
 
     public byte Level

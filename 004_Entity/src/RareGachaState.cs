@@ -4,6 +4,7 @@ public class RareGachaState : IEntity, IRareGachaState
 
     public System.DateTime LastFreeRareGachaTime { get; set; }
     public bool IsFirstRareGacha { get; set; }
+    public string ItemName { get; set; }
 
     #endregion
 
@@ -28,10 +29,7 @@ public class RareGachaState : IEntity, IRareGachaState
 
     #region Implementation of IEntity
 
-    public bool IsClientEntity
-    {
-        get { return false; }
-    }
+    public bool IsClientEntity { get; set; }
 
     #endregion
 }

@@ -36,6 +36,10 @@ public class ShopData : IEntity, IShop
         {
             return this._IsClientEntity;
         }
+        set
+        {
+            this._IsClientEntity = value;
+        }
     }
 
     public Dictionary<byte, ShopItemInfo> ShopItems
