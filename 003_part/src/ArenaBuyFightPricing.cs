@@ -1,8 +1,8 @@
 public partial class ArenaBuyFightPricing : GameContext
 {
-    public ArenaBuyFightPricing(Player player)
+    public ArenaBuyFightPricing(ArenaChallenger player)
     {
-        if (!((IClientEntity)player).IsClientEntity)
+        if (!((IEntity)player).IsClientEntity)
         {
             throw new System.InvalidOperationException(TextResources.InvalidEntityType);
         }

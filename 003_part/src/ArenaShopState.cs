@@ -5,7 +5,7 @@ public partial class ArenaShopState : GameContext
 {
     public ArenaShopState(ArenaShop shop)
     {
-        if (!((IClientEntity)shop).IsClientEntity)
+        if (!((IEntity)shop).IsClientEntity)
         {
             throw new System.InvalidOperationException(TextResources.InvalidEntityType);
         }
@@ -44,14 +44,14 @@ public partial class ArenaShopState : GameContext
         get { return (uint) (25d * Math.Pow(mShop.ManualRefreshShopItemsCount, 2) + 50 * mShop.ManualRefreshShopItemsCount + 125); }
     }
 
-    public void RefreshShop(Player player, out uint realMoneyCost)
+    public void RefreshShop(ArenaChallenger player, out uint realMoneyCost)
     {
         realMoneyCost = RefreshShopCost;
         player.Honor -= realMoneyCost;
         mShop.ManualRefreshShopItemsCount++;
     }
 
-    public void BuyShopItem(byte id, Player payer, out uint honorCost)
+    public void BuyShopItem(byte id, ArenaChallenger payer, out uint honorCost)
     {
         var item = mShop.GetShopItem(id);
         honorCost = CostOfBuyItemInArenaShop(item.TemplateId);

@@ -1,23 +1,17 @@
 using System;
-using Dalnolio.Pokemon.ServerClientShared.Entities.Exceptions;
-using Dalnolio.Pokemon.ServerClientShared.Entities.Extensions;
-using Dalnolio.Pokemon.ServerClientShared.Extensions;
 using Dalnolio.Pokemon.ServerClientShared.Entities.Entity;
-using Dalnolio.Pokemon.ServerClientShared.Entities.InformationEntities.FightTeam;
-using App.Shared;
-using Dalnolio.Pokemon.ServerClientShared.EntityInformations;
 using Dalnolio.Pokemon.ServerClientShared;
 
 public partial class BerryTreeState : GameContext
 {
-    public BerryTreeState(BerryPlayer player, BerryConfig config, BerryPlayer owner = null)
+    public BerryTreeState(BerryTree player, BerryConfig config, BerryTree owner = null)
     {
-        if (!((IClientEntity)player).IsClientEntity)
+        if (!((IEntity)player).IsClientEntity)
         {
             throw new InvalidOperationException(StringDecryptor.DecryptString("", 61505));
         }
 
-        if (owner != null && !((IClientEntity)owner).IsClientEntity)
+        if (owner != null && !((IEntity)owner).IsClientEntity)
         {
             throw new InvalidOperationException(StringDecryptor.DecryptString("", 61505));
         }

@@ -1,8 +1,8 @@
 public partial class ContainerWrapper<T> : GameContext
 {
-    public ContainerWrapper(ShopCostRecord<T> record)
+    public ContainerWrapper(IPlayerRecord<T> record)
     {
-        if (!((IClientEntity)record).IsClientEntity)
+        if (!((IEntity)record).IsClientEntity)
         {
             throw new System.InvalidOperationException(TextResources.InvalidEntityType);
         }

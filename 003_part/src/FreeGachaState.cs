@@ -1,20 +1,19 @@
 using System;
 using Dalnolio.Pokemon.ServerClientShared.Entities.Entity;
-using Dalnolio.Pokemon.ServerClientShared.Entities.Statics;
 using Dalnolio.Pokemon.ServerClientShared;
 
 public partial class FreeGachaState : GachaStrategy
 {
     private DateTime NowServerTime;
 
-    public FreeGachaState(GachaPlayer gachaPlayer, FreeGachaPlayer freeGachaPlayer, DateTime now)
+    public FreeGachaState(ItemInventory gachaPlayer, RareGachaState freeGachaPlayer, DateTime now)
     {
-        if (!((IClientEntity)gachaPlayer).IsClientEntity)
+        if (!((IEntity)gachaPlayer).IsClientEntity)
         {
             throw new InvalidOperationException(StringDecryptor.DecryptString("", 61505));
         }
 
-        if (!((IClientEntity)freeGachaPlayer).IsClientEntity)
+        if (!((IEntity)freeGachaPlayer).IsClientEntity)
         {
             throw new InvalidOperationException(StringDecryptor.DecryptString("", 61505));
         }

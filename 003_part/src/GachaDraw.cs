@@ -1,13 +1,12 @@
 using System;
 using Dalnolio.Pokemon.ServerClientShared.Entities.Entity;
-using Dalnolio.Pokemon.ServerClientShared.Entities.Statics;
 using Dalnolio.Pokemon.ServerClientShared;
 
 public partial class GachaDraw : GachaStrategy
 {
-    public GachaDraw(GachaPlayer player)
+    public GachaDraw(ItemInventory player)
     {
-        if (!((IClientEntity)player).IsClientEntity)
+        if (!((IEntity)player).IsClientEntity)
         {
             throw new InvalidOperationException(StringDecryptor.DecryptString("", 61505));
         }

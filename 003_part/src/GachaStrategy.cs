@@ -1,4 +1,4 @@
-public abstract class GachaStrategy : GameContext
+public abstract partial class GachaStrategy : GameContext
 {
     public abstract bool HasEnoughGachaItem { get; }
 

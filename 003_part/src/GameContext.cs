@@ -11,7 +11,7 @@ public partial class GameContext
         eventHub = new PlayerEventHub();
     }
 
-    public static GeneralSettingInfo Config
+    public static IGameConfig Config
     {
         get { return generalSetting; }
         set { generalSetting = value; }

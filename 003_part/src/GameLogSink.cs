@@ -4,13 +4,13 @@ internal class GameLogSink : IAssertion
     {
     }
 
-    public void LogGameMoneyChange(System.Guid playerId, PlayerData player, GameMoneyType reason, long realDelta,
+    public void LogGameMoneyChange(System.Guid playerId, PlayerEntity player, GameMoneyType reason, long realDelta,
             long rawDelta, string additionalData)
     {
         // Nothing to do
     }
 
-    public void LogRealMoneyChange(System.Guid playerId, PlayerData player, MoneyChangeReason reason, int realDelta,
+    public void LogRealMoneyChange(System.Guid playerId, PlayerEntity player, MoneyChangeReason reason, int realDelta,
             int rawDelta, string additionalData, string billId)
     {
         // Nothing to do
@@ -21,7 +21,7 @@ internal class GameLogSink : IAssertion
         return true;
     }
 
-    public void LogTreeEvent(BerryPlayer entity, TreeEvents eventType)
+    public void LogTreeEvent(BerryTree entity, TreeEvents eventType)
     {
         // Nothing to do
     }

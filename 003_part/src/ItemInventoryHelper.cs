@@ -3,21 +3,21 @@ using Dalnolio.Pokemon.ServerClientShared.Definations;
 
 public partial class ItemInventoryHelper : GameContext
 {
-    public ItemInventoryHelper(GachaPlayer player)
+    public ItemInventoryHelper(ItemInventory player)
     {
-        if (!((IClientEntity)player).IsClientEntity)
+        if (!((IEntity)player).IsClientEntity)
         {
             throw new InvalidOperationException(TextResources.InvalidEntityType);
         }
         mPlayer = player;
     }
 
-    public ItemInfo HasEnoughItemById(string templateId)
+    public TemplateWithCount HasEnoughItemById(string templateId)
     {
         return mPlayer.HasEnoughItem(templateId, 1);
     }
 
-    public string GetItemName(FreeGachaPlayer freeGachaPlayer)
+    public string GetItemName(RareGachaState freeGachaPlayer)
     {
         return freeGachaPlayer.ItemName;
     }

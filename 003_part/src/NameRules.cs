@@ -1,6 +1,5 @@
 using System.Text.RegularExpressions;
 using Dalnolio.Pokemon.ServerClientShared.Definations;
-using SharedEntities;
 
 public class NameRules
 {

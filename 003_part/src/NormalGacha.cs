@@ -6,9 +6,9 @@ public partial class NormalGacha : GachaStrategy
     private int itemCount = -1;
     private long decreaseGameMoney = -1L;
 
-    public NormalGacha(GachaPlayer player, int count)
+    public NormalGacha(ItemInventory player, int count)
     {
-        if (!((IClientEntity)player).IsClientEntity)
+        if (!((IEntity)player).IsClientEntity)
         {
             throw new InvalidOperationException(TextResources.InvalidEntityType);
         }

@@ -1,8 +1,8 @@
 public partial class PlayerEntityView : GameContext
 {
-    public PlayerEntityView(PlayerData player)
+    public PlayerEntityView(PlayerEntity player)
     {
-        if (!((IClientEntity)player).IsClientEntity)
+        if (!((IEntity)player).IsClientEntity)
         {
             throw new System.InvalidOperationException(TextResources.InvalidEntityType);
         }

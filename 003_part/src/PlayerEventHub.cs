@@ -4,15 +4,15 @@ public class PlayerEventHub : GameEventBase
     {
     }
 
-    public void FireLevelUpPlayerEvent(EventPlayer player)
+    public void FireLevelUpPlayerEvent(IPlayer player)
     {
     }
 
-    public void FireConsumeGameMoneyEvent(EventPlayer player, long delta)
+    public void FireConsumeGameMoneyEvent(IPlayer player, long delta)
     {
     }
 
-    public void FireConsumeRealMoneyEvent(EventPlayer player, int delta)
+    public void FireConsumeRealMoneyEvent(IPlayer player, int delta)
     {
     }
 }

@@ -20,7 +20,7 @@ public partial class PlayerState : GameContext
             return playerEntity.VipLevel;
         }
     }
-    public PlayerData PlayerData
+    public PlayerEntity PlayerData
     {
         get
         {
@@ -33,7 +33,7 @@ public partial class PlayerState : GameContext
     #region Money
     public void AddRealMoney(uint amount, uint delta, MoneyChangeReason and_log_as_action_type, string additional_info = "", string extra_info = "")
     {
-        PlayerData data = playerData;
+        PlayerEntity data = playerData;
         data.RealMoney += amount;
         GameLogger.LogRealMoneyChange(playerEntity.Id, playerData, and_log_as_action_type, (int)amount, (int)delta, additional_info, extra_info);
     }
@@ -55,7 +55,7 @@ public partial class PlayerState : GameContext
 
     public void AddGameMoney(ulong amount, ulong delta, GameMoneyType and_log_as_action_type, string additional_info = "")
     {
-        PlayerData data = playerData;
+        PlayerEntity data = playerData;
         data.GameMoney += amount;
         GameLogger.LogGameMoneyChange(playerEntity.Id, playerData, and_log_as_action_type, (long)amount, (long)delta, additional_info);
     }
@@ -103,14 +103,14 @@ public partial class PlayerState : GameContext
         }
     }
 
-    public void ReplaceFightPokemon(byte slot, List<PokemonEntity> pokemons, PokemonEntity newPokemon, out int delta)
+    public void ReplaceFightPokemon(byte slot, List<Pokemon2> pokemons, Pokemon2 newPokemon, out int delta)
     {
-        PokemonEntity oldPokemon = pokemons[slot];
+        Pokemon2 oldPokemon = pokemons[slot];
         playerData.UpdateFightPokemon(slot, newPokemon.Id);
         UpdateFightPoint((int)(newPokemon.PokemonFightPoint - oldPokemon.PokemonFightPoint),out delta);
     }
 
-    public void AddFightPokemon(PokemonEntity newPokemon, out int delta)
+    public void AddFightPokemon(Pokemon2 newPokemon, out int delta)
     {
         playerData.AddFightPokemon(newPokemon.Id);
         UpdateFightPoint((int)newPokemon.PokemonFightPoint,out delta);
@@ -237,7 +237,7 @@ public partial class PlayerState : GameContext
          UpdateFightPoint(out change);
      }
 
-     private void ApplyRelicAttributes<T>(T source) where T : IStatSource
+     private void ApplyRelicAttributes<T>(T source) where T : Equipment
      {
          foreach (RelicAttribute relicAttribute in source.RelicAttributes.Values)
          {
@@ -251,7 +251,7 @@ public partial class PlayerState : GameContext
 
      public void AddPlayerAttributes(int hp, int attack, int defense, int spAtk, int spDef, int speed, int critical, int avoidCritical, out int change)
      {
-         PlayerData playerAttribute = playerData;
+         PlayerEntity playerAttribute = playerData;
          uint MaxHP = (uint)((long)playerData.PlayerAttribute.Hp + hp);
          uint MaxAttack = (uint)((long)playerData.PlayerAttribute.Attack + attack);
          uint MaxDefence = (uint)((long)playerData.PlayerAttribute.Defense + defense);
@@ -266,7 +266,7 @@ public partial class PlayerState : GameContext
 
      public void ApplyAttributeChanges(PokemonAttributeChanges attribute, out int max)
      {
-         PlayerData playerAttribute = playerData;
+         PlayerEntity playerAttribute = playerData;
          uint MaxHP = (uint)((long)playerData.PlayerAttribute.Hp + attribute.Hp);
          uint MaxAttack = (uint)((long)playerData.PlayerAttribute.Attack + attribute.Attack);
          uint MaxDefence = (uint)((long)playerData.PlayerAttribute.Defense + attribute.Defense);
@@ -279,7 +279,7 @@ public partial class PlayerState : GameContext
          UpdateFightPoint(out max);
      }
 
-     public void ChangeRelic(RelicTemplate relic, short attributeValue)
+     public void ChangeRelic(RelicKind relic, short attributeValue)
      {
          playerData.ChangeRelics(relic, attributeValue);
      }

@@ -3,13 +3,13 @@ using Dalnolio.Pokemon.ServerClientShared.Definations;
 
 public static partial class PokemonAttributeExtensions
 {
-    public static uint GetFightPoint(this IStatSource source)
+    public static uint GetFightPoint(this Equipment source)
     {
         PokemonAttribute pokemonAttribute = GetFightAttribute(source);
         return PokemonPowerCalculator.ComputeBasePower(pokemonAttribute);
     }
 
-    public static uint GetBaseFightPoint(this IStatSource source)
+    public static uint GetBaseFightPoint(this Equipment source)
     {
         PokemonAttribute pokemonAttribute = GetBaseAttribute(source);
         return PokemonPowerCalculator.ComputeBasePower(pokemonAttribute);

@@ -7,14 +7,14 @@ public partial class PokemonRoomService : GameContext
     {
     }
 
-    public void AssignPokemonToRoom(PlayerData player, TaskRoom taskRoom, ulong roomId)
+    public void AssignPokemonToRoom(PlayerEntity player, Pokemon2 taskRoom, ulong roomId)
     {
-        if (!((IClientEntity)player).IsClientEntity)
+        if (!((IEntity)player).IsClientEntity)
         {
             throw new InvalidOperationException(TextResources.InvalidEntityType);
 
         }
-        if (!((IClientEntity)taskRoom).IsClientEntity)
+        if (!((IEntity)taskRoom).IsClientEntity)
         {
             throw new InvalidOperationException(TextResources.InvalidEntityType);
         }
@@ -24,9 +24,9 @@ public partial class PokemonRoomService : GameContext
         player.AddPokemon(taskRoom.Id);
     }
 
-    public void ApplyLockChange(PlayerState playerState, PokemonStats stats, GachaPlayer gachaPlayer, bool applyStats, uint amount, bool consumeItem)
+    public void ApplyLockChange(PlayerState playerState, PokemonStats stats, ItemInventory gachaPlayer, bool applyStats, uint amount, bool consumeItem)
     {
-        if (!((IClientEntity)gachaPlayer).IsClientEntity)
+        if (!((IEntity)gachaPlayer).IsClientEntity)
         {
             throw new InvalidOperationException(TextResources.InvalidEntityType);
         }
@@ -40,7 +40,7 @@ public partial class PokemonRoomService : GameContext
         }
     }
 
-    public void AssignPokemonRoomUnchecked(PlayerData player, TaskRoom taskRoom, ulong roomId)
+    public void AssignPokemonRoomUnchecked(PlayerEntity player, Pokemon2 taskRoom, ulong roomId)
     {
         taskRoom.IsLock = true;
         player.GenerateRoomId = roomId;
@@ -52,9 +52,9 @@ public partial class PokemonRoomService : GameContext
         return playerState.IsInRoomWithId(id);
     }
 
-    public bool IsCreatorOf(Guid playerId, OwnedRoom room)
+    public bool IsCreatorOf(Guid playerId, IGroup room)
     {
-        if (!((IClientEntity)room).IsClientEntity)
+        if (!((IEntity)room).IsClientEntity)
         {
             throw new InvalidOperationException(TextResources.InvalidEntityType);
         }
@@ -62,7 +62,7 @@ public partial class PokemonRoomService : GameContext
         return room.IsCreator(playerId);
     }
     
-    private ItemInfo HasEnoughOpenMaleChestItem(GachaPlayer player)
+    private TemplateWithCount HasEnoughOpenMaleChestItem(ItemInventory player)
     {
         return player.HasEnoughItem(Config.MaleGenerateItem, 1);
     }

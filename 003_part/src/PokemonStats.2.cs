@@ -11,7 +11,7 @@ public partial class PokemonStats
     {
         return new StatBlock
         {
-            Hp = CalculateStatRatio(staticData.HpMaxBase, staticData.HpMinBase, _staticData.HpBuff),
+            Hp = CalculateStatRatio(staticData.HpMaxBase, staticData.HpMinBase, staticData.HpBuff),
             Attack = CalculateStatRatio(staticData.AttackMaxBase, staticData.AttackMinBase, staticData.AttackBuff),
             Defense = CalculateStatRatio(staticData.DefenseMaxBase, staticData.DefenseMinBase, staticData.DefenseBuff),
             SpAtk = CalculateStatRatio(staticData.SpAtkMaxBase, staticData.SpAtkMinBase, staticData.SpAtkBuff),
@@ -52,7 +52,7 @@ public partial class PokemonStats
     {
         return new PokemonAttribute
         {
-            Hp = CalculateCurrentValue(staticData.HpMaxBase, staticData.HpMinBase, _staticData.HpBuff),
+            Hp = CalculateCurrentValue(staticData.HpMaxBase, staticData.HpMinBase, staticData.HpBuff),
             Attack = CalculateCurrentValue(staticData.AttackMaxBase, staticData.AttackMinBase, staticData.AttackBuff),
             Defense = CalculateCurrentValue(staticData.DefenseMaxBase, staticData.DefenseMinBase, staticData.DefenseBuff),
             SpAtk = CalculateCurrentValue(staticData.SpAtkMaxBase, staticData.SpAtkMinBase, staticData.SpAtkBuff),

@@ -1,5 +1,4 @@
 using System;
-using Dalnolio.Pokemon.ServerClientShared.Entities.Extensions;
 using Dalnolio.Pokemon.ServerClientShared.Entities.Entity;
 using System.Linq;
 using Dalnolio.Pokemon.ServerClientShared.Definations;
@@ -8,7 +7,7 @@ public partial class PokemonStats : GameContext
 {
     PokemonAttribute cachedPokemonAttribute;
 
-    public PokemonEntity PokemonInstance => _provider;
+    public Pokemon2 PokemonInstance => _provider;
 
     public byte GetGrowthRate()
     {
@@ -34,7 +33,7 @@ public partial class PokemonStats : GameContext
     /// </summary>
     /// <param name="trainer"></param>
     /// <returns></returns>
-    private byte GetMaxPokemonLevel(TrainerEntity trainer)
+    private byte GetMaxPokemonLevel(IPlayer trainer)
     {
         return Math.Min(trainer.Level,
             _staticData.MaxLevel);
@@ -43,7 +42,7 @@ public partial class PokemonStats : GameContext
     /// <summary>
     /// 幫精靈加上新的經驗值。
     /// </summary>
-    public void GainExperience(TrainerEntity trainer, uint exp, PlayerState player, out int oldFightPoint, out int newFightPoint, out uint addExp, out byte levelUpCount)
+    public void GainExperience(IPlayer trainer, uint exp, PlayerState player, out int oldFightPoint, out int newFightPoint, out uint addExp, out byte levelUpCount)
     {
         oldFightPoint = 0;
         newFightPoint = 0;
@@ -60,7 +59,7 @@ public partial class PokemonStats : GameContext
         while (exp != 0)
         {
             // 目前升級到下一等所需要的經驗值。
-            var requireExp = ExperienceTable.GetRequiredExp(_provider.Level);
+            var requireExp = LevelHelper.GetLevelInfo(_provider.Level).MaxExp;
 
             // 目前的累積經驗值不夠升到下一等級，離開迴圈。
             if (exp <= requireExp)
@@ -233,12 +232,12 @@ public partial class PokemonStats : GameContext
         return _provider.GeneratePokemonTime.AddHours(GameContext.Config.RestTimeInHours) > now;
     }
 
-    internal static bool IsUnavailableFor(PokemonEntity pokemon, DateTime now)
+    internal static bool IsUnavailableFor(Pokemon2 pokemon, DateTime now)
     {
         return pokemon.IsLock || IsPokemonResting(pokemon, now);
     }
 
-    private static bool IsPokemonResting(PokemonEntity pokemon, DateTime now)
+    private static bool IsPokemonResting(Pokemon2 pokemon, DateTime now)
     {
         if (pokemon.IsMale)
         {

@@ -2,9 +2,9 @@ using System;
 
 public partial class ProxyContext : GameContext
 {
-    public ProxyContext(ProxyTarget target)
+    public ProxyContext(IEntity target)
     {
-        if (!((IClientEntity)target).IsClientEntity)
+        if (!((IEntity)target).IsClientEntity)
         {
             throw new InvalidOperationException(StringDecryptor.DecryptString("", 61505));
         }

@@ -6,9 +6,9 @@ public partial class RareGacha : GachaStrategy
     private int itemCount = -1;
     private long decreaseRealMoney = -1L;
 
-    public RareGacha(GachaPlayer player, int count)
+    public RareGacha(ItemInventory player, int count)
     {
-        if (!((IClientEntity)player).IsClientEntity)
+        if (!((IEntity)player).IsClientEntity)
         {
             throw new InvalidOperationException(TextResources.InvalidEntityType);
         }

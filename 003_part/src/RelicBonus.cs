@@ -1,6 +1,6 @@
 using Dalnolio.Pokemon.ServerClientShared.Definations;
 
-public class RelicBonus : GameContext
+public partial class RelicBonus : GameContext
 {
     private uint relicFightPoint = 0;
     public uint GetFightPointBonus(int level)
@@ -61,7 +61,7 @@ public class RelicBonus : GameContext
             return relicFightPoint;
         }
     }
-    public void ApplyRelics(PlayerState player, IStatSource target)
+    public void ApplyRelics(PlayerState player, Equipment target)
     {
         PlayerState payer = player;
 

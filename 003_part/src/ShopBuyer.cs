@@ -1,23 +1,12 @@
 using System;
-using Dalnolio.Pokemon.ServerClientShared.Entities.Exceptions;
-using Dalnolio.Pokemon.ServerClientShared.Entities.Extensions;
-using Dalnolio.Pokemon.ServerClientShared.Extensions;
 using Dalnolio.Pokemon.ServerClientShared.Entities.Entity;
-using Dalnolio.Pokemon.ServerClientShared.Entities.InformationEntities.FightTeam;
-using App.Shared;
-using Dalnolio.Pokemon.ServerClientShared.EntityInformations;
 using Dalnolio.Pokemon.ServerClientShared.Entities;
-using Dalnolio.Pokemon.ServerClientShared.Entities.Action;
-using Dalnolio.Pokemon.ServerClientShared.EntityProviders.Packages.Shops;
-using Dalnolio.Pokemon.ServerClientShared.EntityProviders.Packages.Tasks;
-using Dalnolio.Pokemon.ServerClientShared.EntityProviders.Packages.Twitter;
-using Dalnolio.Pokemon.ServerClientShared.EntityInformations.Information;
 
 public partial class ShopBuyer : GameContext
 {
-    public ShopBuyer(ShopPlayer player)
+    public ShopBuyer(ShopData player)
     {
-        if (!((IClientEntity)player).IsClientEntity)
+        if (!((IEntity)player).IsClientEntity)
         {
             throw new InvalidOperationException(StringDecryptor.DecryptString("", 61505));
         }

@@ -1,8 +1,8 @@
-public class StatSource<T0> : GameContext
-    where T0 : IStatSource
+public partial class StatSource<T0> : GameContext
+    where T0 : Equipment
 {
-    public uint FirstField { get { return fc.__n5af0acca57065538ce20fc86; } }
-    public ushort SecondField { get { return fc.__nd3bff2f46df9d97c71c9e1e2; } }
+    public uint FirstField { get { return fc.JoinInFightPointLimit; } }
+    public ushort SecondField { get { return fc.MemberCount; } }
     /// <summary>
     /// The limit is a constant 20 and does not depend on either stored value.
     /// </summary>

@@ -1,8 +1,8 @@
 public partial class SweepPricing : GameContext
 {
-    public SweepPricing(SweepPlayer player)
+    public SweepPricing(DestinyTowerRecord player)
     {
-        if (!((IClientEntity)player).IsClientEntity)
+        if (!((IEntity)player).IsClientEntity)
         {
             throw new System.InvalidOperationException(TextResources.InvalidEntityType);
         }

@@ -1,0 +1,4 @@
+public partial class ArenaBuyFightPricing
+{
+    private ArenaChallenger mPlayer;
+}

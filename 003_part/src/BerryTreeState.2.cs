@@ -1,0 +1,5 @@
+public partial class BerryTreeState
+{
+    private BerryTree FriendSteelBoneProvider, Provider;
+    private BerryConfig BerryConfiguration;
+}

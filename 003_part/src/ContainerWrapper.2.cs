@@ -1,0 +1,5 @@
+public partial class ContainerWrapper<T>
+    where T : IPlayer
+{
+    private IPlayerRecord<T> mRecord;
+}

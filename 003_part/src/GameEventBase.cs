@@ -1,0 +1,6 @@
+public interface GameEventBase
+{
+    void FireConsumeGameMoneyEvent(IPlayer player, long delta);
+
+    void FireConsumeRealMoneyEvent(IPlayer player, int delta);
+}

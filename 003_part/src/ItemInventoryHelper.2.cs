@@ -1,0 +1,4 @@
+public partial class ItemInventoryHelper
+{
+    private ItemInventory mPlayer;
+}

@@ -1,0 +1,4 @@
+public partial class PlayerEntityView
+{
+    private PlayerEntity mPlayer;
+}

@@ -1,0 +1,7 @@
+public partial class PokemonRoomService
+{
+    private void ConsumeItem(ItemInventory player)
+    {
+        HasEnoughOpenMaleChestItem(player).Count -= 1;
+    }
+}

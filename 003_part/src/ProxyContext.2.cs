@@ -1,0 +1,4 @@
+public partial class ProxyContext
+{
+    private IEntity Provider;
+}
