@@ -33,8 +33,8 @@ public partial class AccountRecordPacket : ResponseBase
     }
     
     // Profile is carried between UpdatedAt and IsActive with the ServerConfig serializer pair,
-    // even though its type is ProfileData.
-    public ProfileData Profile
+    // even though its type is GameSettings.
+    public GameSettings Profile
     {
         get
         {

@@ -1,14 +1,14 @@
 [PacketAttribute(new PacketCommand[] { PacketCommand.RechargeResult })]
 public class AssetDataResponse : ResponseBase
 {
-    AssetInfo mAsset;
-    public AssetInfo Asset
+    ItemInventory mAsset;
+    public ItemInventory Asset
     {
         get { return mAsset; }
         set { mAsset = value; }
     }
 
-    // AssetInfo is read and written through the LevelUpReward serializer pair, so both directions
+    // ItemInventory is read and written through the LevelUpReward serializer pair, so both directions
     // share one layout.
     protected override void UnpackResponseBody(IBinaryStream reader)
     {

@@ -13,7 +13,7 @@ public partial class BattleSummaryResponse : ResponseBase {
     public ItemCountSnapshot Location { get { return location; } set { location = value; } }
     public PlayerProfile2 Details { get { return details; } set { details = value; } }
     #region Response unpack method
-    // Only an unpack method exists. The layout is description, four 32-bit values, a location
+    // The layout is description, four 32-bit values, a location
     // snapshot and profile details.
     protected override void UnpackResponseBody(IBinaryStream reader) {
         Description = reader.ReadString();
@@ -24,6 +24,18 @@ public partial class BattleSummaryResponse : ResponseBase {
         Weight = reader.ReadUInt32();
         Location = PacketSerializers.ReadItemCountSnapshot(reader);
         Details = PacketSerializers.ReadPlayerProfile2(reader);
+    }
+    #endregion
+    #region Response pack method
+    protected override void PackResponseBody(IBinaryStream writer) {
+        writer.Write(Description);
+        writer.Write(Priority);
+        // Start and end times are narrowed back to the 32-bit values the reader expects.
+        writer.Write((uint)StartTime);
+        writer.Write((uint)EndTime);
+        writer.Write(Weight);
+        PacketSerializers.WriteItemCountSnapshot(writer, Location);
+        PacketSerializers.WritePlayerProfile2(writer, Details);
     }
     #endregion
 }

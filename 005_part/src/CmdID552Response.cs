@@ -1,6 +1,6 @@
 using System;
 
-[PacketAttribute(new PacketCommand[] { PacketCommand.PALE_SWEEP })]
+[PacketAttribute(new PacketCommand[] { PacketCommand.Command552 })]
 public class CmdID552Response : ResponseBase
 {
     private uint _index;

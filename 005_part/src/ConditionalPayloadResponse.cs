@@ -13,7 +13,7 @@ public partial class ConditionalPayloadResponse : ResponseBase
         set { _hasPayload = value; }
     }
 
-    public ItemRecord Payload
+    public PlayerRecord Payload
     {
         get { return _payload; }
         set { _payload = value; }

@@ -1,16 +1,21 @@
 [PacketAttribute(new PacketCommand[] { PacketCommand.AbrogateLeaderResult })]
 public class ConfigDataResponse : ResponseBase
 {
-    ConfigInfo mConfig;
-    public ConfigInfo Config
+    GameSettings mConfig;
+    public GameSettings Config
     {
         get { return mConfig; }
         set { mConfig = value; }
     }
 
-    // The body is a single ConfigInfo, and only unpacking is defined here.
+    // The body is a single GameSettings, read and written through the ServerConfig pair.
     protected override void UnpackResponseBody(IBinaryStream reader)
     {
-        mConfig = PacketSerializers.ReadConfigInfo(reader);
+        mConfig = PacketSerializers.ReadServerConfig(reader);
+    }
+
+    protected override void PackResponseBody(IBinaryStream writer)
+    {
+        PacketSerializers.WriteServerConfig(writer, mConfig);
     }
 }

@@ -26,4 +26,11 @@ public class CounterResponse : EquipmentAndRelicData
         mCount = reader.ReadUInt32();
         Info = PacketSerializers.ReadAttributeValue(reader);
     }
+
+    protected override void PackResponseBody(IBinaryStream writer)
+    {
+        base.PackResponseBody(writer);
+        writer.Write(mCount);
+        PacketSerializers.WriteAttributeValue(writer, Info);
+    }
 }

@@ -17,15 +17,15 @@ public class EquipmentAndRelicData : ResponseBase
     }
     // Equipment is keyed by each attribute's Type. Two items of the same type make Add throw
     // during unpack.
-    Dictionary<EquipmentKey, PlayerEquipmentAttribute> mEquipment = new Dictionary<EquipmentKey, PlayerEquipmentAttribute>();
+    Dictionary<EquipmentAttributeKind, PlayerEquipmentAttribute> mEquipment = new Dictionary<EquipmentAttributeKind, PlayerEquipmentAttribute>();
 
-    public Dictionary<EquipmentKey, PlayerEquipmentAttribute> Equipment
+    public Dictionary<EquipmentAttributeKind, PlayerEquipmentAttribute> Equipment
     {
         get { return mEquipment; }
         set { mEquipment = value; }
     }
 
-    Dictionary<string, RelicAttribute> mRelics;
+    Dictionary<string, RelicAttribute> mRelics = new Dictionary<string, RelicAttribute>();
     public Dictionary<string, RelicAttribute> Relics
     {
         get { return mRelics; }
@@ -48,5 +48,17 @@ public class EquipmentAndRelicData : ResponseBase
             RelicAttribute relic = PacketSerializers.ReadRelicAttribute(reader);
             Relics.Add(relic.TemplateId, relic);
         }
+    }
+
+    protected override void PackResponseBody(IBinaryStream writer)
+    {
+        writer.Write(Title);
+
+        writer.Write((byte)Equipment.Count);
+        foreach (PlayerEquipmentAttribute equip in Equipment.Values)
+            PacketSerializers.WritePlayerEquipmentAttribute(writer, equip);
+        writer.Write((byte)Relics.Count);
+        foreach (RelicAttribute relic in Relics.Values)
+            PacketSerializers.WriteRelicAttribute(writer, relic);
     }
 }

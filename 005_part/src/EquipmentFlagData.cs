@@ -7,9 +7,9 @@ using Dalnolio.Pokemon.ServerClientShared.Definations;
 [PacketAttribute(new PacketCommand[] { PacketCommand.EquipResult })]
 public class EquipmentFlagData : ResponseBase
 {
-    List<EquipmentKey> equipment;
+    List<EquipmentAttributeKind> equipment;
 
-    public List<EquipmentKey> Equipment
+    public List<EquipmentAttributeKind> Equipment
     {
         get { return equipment; }
         set { equipment = value; }

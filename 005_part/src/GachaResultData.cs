@@ -8,8 +8,8 @@ using Dalnolio.Pokemon.ServerClientShared.Definations;
 [PacketAttribute(new PacketCommand[] { PacketCommand.OpenBoxResult, PacketCommand.OpenMultiBoxResult })]
 public class GachaResultData : ResponseBase
 {
-    List<GroupEntry> mResults;
-    public List<GroupEntry> Results
+    List<Pokemon2> mResults;
+    public List<Pokemon2> Results
     {
         get { return mResults; }
         set { mResults = value; }

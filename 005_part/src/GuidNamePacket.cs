@@ -6,7 +6,7 @@ public partial class GuidNamePacket : ResponseBase
     
     private System.Collections.Generic.Dictionary<System.Guid, string> names;
     
-    public System.Collections.Generic.List<GroupEntry> Entries
+    public System.Collections.Generic.List<Pokemon2> Entries
     {
         get
         {

@@ -10,7 +10,7 @@ public partial class InventoryResponse : ResponseBase {
     private List<Dalnolio.Pokemon.ServerClientShared.Definations.TemplateWithCount> templateCounts;
     public uint SequenceNumber { get { return sequenceNumber; } set { sequenceNumber = value; } }
     public List<Dalnolio.Pokemon.ServerClientShared.Definations.TemplateWithCount> TemplateCounts { get { return templateCounts; } set { templateCounts = value; } }
-    public List<GroupEntry> PokemonRecords { get { return pokemonRecords; } set { pokemonRecords = value; } }
+    public List<Pokemon2> PokemonRecords { get { return pokemonRecords; } set { pokemonRecords = value; } }
     #region Response unpack method
     // Reads a 32-bit sequence number, a template list, then a group-entry list. Each list starts
     // with a one-byte count, so a list holds at most 255 entries.
@@ -30,6 +30,20 @@ public partial class InventoryResponse : ResponseBase {
         for (; count > 0; count -- ) {
             PokemonRecords.Add(PacketSerializers.ReadGroupEntry(reader));
         }
+    }
+    #endregion
+    #region Response pack method
+    protected override void PackResponseBody(IBinaryStream writer) {
+        writer.Write(SequenceNumber);
+        writer.Write((byte)TemplateCounts.Count);
+        foreach (var template in TemplateCounts) {
+            writer.Write(template.TemplateId);
+            // The reader takes a one-byte count.
+            writer.Write((byte)template.Count);
+        }
+        writer.Write((byte)PokemonRecords.Count);
+        foreach (var pokemon in PokemonRecords)
+            PacketSerializers.WritePokemon(writer, pokemon);
     }
     #endregion
 }

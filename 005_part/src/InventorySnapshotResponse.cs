@@ -14,9 +14,9 @@ public class InventorySnapshotResponse : ResponseBase
         get { return mTemplates; }
         set { mTemplates = value; }
     }
-    List<GroupEntry> mRequirements;
+    List<Pokemon2> mRequirements;
 
-    public List<GroupEntry> Requirements
+    public List<Pokemon2> Requirements
     {
         get { return mRequirements; }
         set { mRequirements = value; }
@@ -96,5 +96,30 @@ public class InventorySnapshotResponse : ResponseBase
         }
         // Cooldown comes after every list. Moving it breaks alignment with the sender.
         this.Cooldown = reader.ReadUInt32();
+    }
+
+    protected override void PackResponseBody(IBinaryStream writer)
+    {
+        writer.Write(this.Timestamp);
+        writer.Write(this.Balance);
+        writer.Write(this.Score);
+        writer.Write(this.Tier);
+        writer.Write((byte)this.Templates.Count);
+        foreach (KeyValuePair<string, TemplateWithCount> pair in this.Templates)
+        {
+            writer.Write(pair.Key);
+            writer.Write(pair.Value.Count);
+        }
+        writer.Write((byte)this.Requirements.Count);
+        foreach (Pokemon2 requirement in this.Requirements)
+        {
+            PacketSerializers.WritePokemon(writer, requirement);
+        }
+        writer.Write((byte)Rewards.Count);
+        foreach (AttributeValue reward in Rewards)
+        {
+            PacketSerializers.WriteAttributeValue(writer, reward);
+        }
+        writer.Write(this.Cooldown);
     }
 }

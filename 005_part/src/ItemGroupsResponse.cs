@@ -30,4 +30,26 @@ public class ItemGroupsResponse : ResponseBase
 			Attributes.Add(reader.ReadByte(), PacketSerializers.ReadAttributeKey(reader));
 		}
 	}
+
+	protected override void PackResponseBody(IBinaryStream writer)
+	{
+		// Every group and attribute is written, so each dictionary must hold End minus Start
+		// entries for the reader to take them all.
+		writer.Write(StartIndex);
+		writer.Write(EndIndex);
+		foreach (KeyValuePair<byte, List<string>> group in Groups)
+		{
+			writer.Write(group.Key);
+			writer.Write(group.Value.Count);
+			foreach (string name in group.Value)
+			{
+				writer.Write(name);
+			}
+		}
+		foreach (KeyValuePair<byte, AttributeKey> attribute in Attributes)
+		{
+			writer.Write(attribute.Key);
+			writer.Write(attribute.Value);
+		}
+	}
 }

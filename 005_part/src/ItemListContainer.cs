@@ -4,7 +4,7 @@ using System.Collections.Generic;
 public partial class ItemListContainer : ResponseBase
 {
     // Items is a list, so order and duplicate group entries are kept.
-    public List<GroupEntry> Items
+    public List<Pokemon2> Items
     {
         get { return _items; }
         set { _items = value; }

@@ -8,7 +8,7 @@ public partial class ItemListPacket : ResponseBase
     }
     
     // The list reference is kept as given, and the setter copies nothing.
-    public List<ItemRecord> Items
+    public List<PlayerRecord> Items
     {
         get
         {

@@ -4,7 +4,7 @@ public partial class MissionEntry : ResponseBase
     // This pairs a mission detail with its numeric identifier.
     private uint _missionId;
 
-    public MissionDetail Mission
+    public ShopData Mission
     {
         get { return _mission; }
         set { _mission = value; }

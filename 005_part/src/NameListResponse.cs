@@ -2,8 +2,7 @@ using System.Collections.Generic;
 using Dalnolio.Pokemon.ServerClientShared.Definations;
 
 /// <summary>
-/// Ranking response. This class defines only the unpack step, so it reads the body but does not
-/// write it.
+/// Ranking response: the names, then rank, flag and details.
 /// </summary>
 [PacketAttribute(new PacketCommand[] { PacketCommand.Ranking })]
 public class NameListResponse : ResponseBase
@@ -55,5 +54,17 @@ public class NameListResponse : ResponseBase
         Rank = reader.ReadByte();
         Enabled = reader.ReadBoolean();
         Details = PacketSerializers.ReadAttributeKey(reader);
+    }
+
+    protected override void PackResponseBody(IBinaryStream writer)
+    {
+        writer.Write((byte)Names.Count);
+        foreach (string name in Names)
+        {
+            writer.Write(name);
+        }
+        writer.Write(Rank);
+        writer.Write(Enabled);
+        writer.Write(Details);
     }
 }

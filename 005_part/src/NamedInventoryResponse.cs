@@ -8,7 +8,7 @@ public partial class NamedInventoryResponse : ResponseBase {
     private List<Dalnolio.Pokemon.ServerClientShared.Definations.TemplateWithCount> templates;
     public string Name { get { return name; } set { name = value; } }
     public List<Dalnolio.Pokemon.ServerClientShared.Definations.TemplateWithCount> Templates { get { return templates; } set { templates = value; } }
-    public List<GroupEntry> PokemonSummaries { get { return pokemonSummaries; } set { pokemonSummaries = value; } }
+    public List<Pokemon2> PokemonSummaries { get { return pokemonSummaries; } set { pokemonSummaries = value; } }
     #region Response unpack method
     // Same layout as the inventory response, but with a name string first. Both lists start with a
     // one-byte count, so each holds at most 255 entries, and both lists are appended to.
@@ -26,6 +26,20 @@ public partial class NamedInventoryResponse : ResponseBase {
         for (; count > 0; count -- ) {
             PokemonSummaries.Add(PacketSerializers.ReadGroupEntry(reader));
         }
+    }
+    #endregion
+    #region Response pack method
+    protected override void PackResponseBody(IBinaryStream writer) {
+        writer.Write(Name);
+        writer.Write((byte)Templates.Count);
+        foreach (var template in Templates) {
+            writer.Write(template.TemplateId);
+            // The reader takes a one-byte count.
+            writer.Write((byte)template.Count);
+        }
+        writer.Write((byte)PokemonSummaries.Count);
+        foreach (var pokemon in PokemonSummaries)
+            PacketSerializers.WritePokemon(writer, pokemon);
     }
     #endregion
 }

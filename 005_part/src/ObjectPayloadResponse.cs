@@ -3,8 +3,8 @@ using Dalnolio.Pokemon.ServerClientShared.Definations;
 [PacketAttribute(new PacketCommand[] { PacketCommand.OnlineRewardTimeResult, PacketCommand.OnlineRewardTimeNotify })]
 public class ObjectPayloadResponse : ResponseBase
 {
-    ArenaShopState mPayload;
-    public ArenaShopState Payload
+    ArenaShop mPayload;
+    public ArenaShop Payload
     {
         get { return mPayload; }
         set { mPayload = value; }

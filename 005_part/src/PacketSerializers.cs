@@ -1,5 +1,7 @@
 using System;
 using Dalnolio.Pokemon.ServerClientShared.Definations;
+using Dalnolio.Pokemon.ServerClientShared.Entities.Entity;
+using Dalnolio.Utilities;
 
 /// <summary>
 /// Extension methods that write and read game objects to and from an IBinaryStream. No field tags,
@@ -7,35 +9,35 @@ using Dalnolio.Pokemon.ServerClientShared.Definations;
 /// order and at the same widths, as its writer. Inserting, removing or reordering a write shifts
 /// every field after it for the other side.
 /// </summary>
-internal static class PacketSerializers
+internal static partial class PacketSerializers
 {
-    public static void WriteLoginInfo(this IBinaryStream writer, ItemRecord value)
+    public static void WriteLoginInfo(this IBinaryStream writer, PlayerRecord value)
     {
         writer.Write(value.Id);
-        writer.Write(value.Name);
-        writer.Write(value.IsNew);
-        writer.Write(value.Extra);
+        writer.Write(value.Label);
+        writer.Write(value.IsActive);
+        writer.Write(value.Rank);
         // The nested player block comes last, after the login fields.
-        writer.WritePlayerInfo(value.Player);
+        writer.WritePlayerInfo(value.Owner);
     }
-    public static void WriteIntArray(this IBinaryStream writer, IntArrayHolder value)
+    public static void WriteIntArray(this IBinaryStream writer, FlagSet value)
     {
-        int[] values = value.GetValues();
+        int[] values = value.GetFlagBits();
         // The length is written as an unsigned 16-bit value, so arrays must stay within 65,535
         // elements for the prefix to match the elements that follow.
         writer.Write((ushort)values.Length);
         foreach (var item in values)
             writer.Write(item);
     }
-    public static void WriteIntArrayCopy(this IBinaryStream writer, IntArrayCopy value)
+    public static void WriteIntArrayCopy(this IBinaryStream writer, FlagSet2 value)
     {
-        int[] values = value.GetValues();
+        int[] values = value.ToIntArray();
         // Same 16-bit length rule as WriteIntArray, with a limit of 65,535 elements.
         writer.Write((ushort)values.Length);
         foreach (var item in values)
             writer.Write(item);
     }
-    public static void WritePokemon(this IBinaryStream writer, GroupEntry value)
+    public static void WritePokemon(this IBinaryStream writer, Pokemon2 value)
     {
         writer.Write(value.Id);
         writer.Write(value.Level);
@@ -49,7 +51,7 @@ internal static class PacketSerializers
             writer.Write(skillLevel);
         // A null EffortAttributes is replaced on the passed object itself, not just for this
         // write. This makes sure the fixed eight-field attribute block is always present in the
-        // stream. The caller's GroupEntry keeps the new instance afterwards.
+        // stream. The caller's Pokemon2 keeps the new instance afterwards.
         value.EffortAttributes = value.EffortAttributes ?? new PokemonAttribute();
         writer.WritePokemonAttribute(value.EffortAttributes);
 		writer.Write(value.GeneratePokemonTime);
@@ -142,7 +144,7 @@ internal static class PacketSerializers
         foreach (var friendId in value.FriendIds)
             writer.Write(friendId);
     }
-    public static void WritePlayerInfo(this IBinaryStream writer, PlayerInfo value)
+    public static void WritePlayerInfo(this IBinaryStream writer, Player value)
     {
         writer.Write(value.Id);
         writer.Write(value.IsMale);
@@ -168,10 +170,10 @@ internal static class PacketSerializers
         writer.Write(value.TotalGuildContributionOfHistory);
         writer.Write(value.Num);
     }
-    public static void WriteBerryTreeState(this IBinaryStream writer, BerryTreeState value)
+    public static void WriteBerryTreeState(this IBinaryStream writer, BerryTree value)
     {
         writer.Write(value.Id);
-        writer.Write(value.Slot);
+        writer.Write(value.TodayWaterCount);
         writer.Write(value.UniqueTreeId);
         writer.Write(value.IsRipe);
         // Only the tick count of the TimeSpan is sent, as a 64-bit value in 100-nanosecond units.
@@ -237,7 +239,7 @@ internal static class PacketSerializers
             writer.Write(item.Count);
         }
     }
-    public static void WriteLevelUpReward(this IBinaryStream writer, AssetInfo value)
+    public static void WriteLevelUpReward(this IBinaryStream writer, ItemInventory value)
     {
         writer.Write(value.LevelUpJewelLuckPoint);
         // Unlike the other collection counts here, this count is written at the full width of
@@ -249,7 +251,7 @@ internal static class PacketSerializers
             writer.Write(keyValue.Value.Count);
         }
     }
-    public static void WriteServerConfig(this IBinaryStream writer, ProfileData value)
+    public static void WriteServerConfig(this IBinaryStream writer, GameSettings value)
     {
         // The config is a long fixed sequence with no field markers. Any change here must be
         // mirrored at the same position in the reader.
@@ -338,14 +340,14 @@ internal static class PacketSerializers
         writer.Write(value.GroupCompetitionLevelLimited);
         writer.Write(value.MaxStageNum);//防沉迷
     }
-    public static void WriteRankInfo(this IBinaryStream writer, RankInfo value)
+    public static void WriteRankInfo(this IBinaryStream writer, ArenaChallenger value)
     {
         writer.Write(value.Rank);
         writer.Write(value.Honor);
         writer.Write(value.LastFightTime);
         writer.Write(value.FightCountOfToday);
     }
-    public static void WriteDestinyTowerState(this IBinaryStream writer, DestinyTowerState value)
+    public static void WriteDestinyTowerState(this IBinaryStream writer, DestinyTowerRecord value)
     {
         writer.Write(value.Layer);
         writer.Write(value.SweepCount);
@@ -353,7 +355,7 @@ internal static class PacketSerializers
         writer.Write(value.LastSweepTime);
         writer.Write(value.LastFightWithBossTime);
     }
-    public static void WriteShopState(this IBinaryStream writer, MissionDetail value)
+    public static void WriteShopState(this IBinaryStream writer, ShopData value)
     {
         // One-byte count, so at most 255 shop items.
         writer.Write((byte)value.ShopItems.Count);
@@ -369,7 +371,7 @@ internal static class PacketSerializers
         writer.Write(value.BuyGameMoneyCount);
         writer.Write(value.LastBuyGameMoneyTime);
     }
-    public static void WriteArenaShopState(this IBinaryStream writer, ArenaShopState value)
+    public static void WriteArenaShopState(this IBinaryStream writer, ArenaShop value)
     {
         // One-byte count, so at most 255 arena shop items.
         writer.Write((byte)value.ShopItems.Count);
@@ -434,7 +436,7 @@ internal static class PacketSerializers
         writer.Write(value.Count);
         writer.Write(value.Extra);
     }
-    public static void WriteMailState(this IBinaryStream writer, Holder value)
+    public static void WriteMailState(this IBinaryStream writer, PlayerStatus value)
     {
         writer.Write(value.GenerateRoomChange);
         writer.Write(value.NewPokemonFromGenerateRoom);
@@ -501,7 +503,7 @@ internal static class PacketSerializers
         writer.Write(value.Level);
         writer.Write(value.AttributeValue);
     }
-    public static void WriteOrderInfo(this IBinaryStream writer, OrderInfo value)
+    public static void WriteOrderInfo(this IBinaryStream writer, RechargeOrder value)
     {
         writer.Write(value.BaseRealMoneyCount);
         // One-byte count of order detail pairs, each written as key then value.

@@ -1,7 +1,7 @@
 [PacketAttribute(new PacketCommand[] { PacketCommand.TopSumChallenge, PacketCommand.TopSumChallengeResponse })]
 public partial class PayloadPacket : ResponseBase
 {
-    public MissionDetail Payload
+    public ShopData Payload
     {
         get
         {
@@ -13,7 +13,7 @@ public partial class PayloadPacket : ResponseBase
         }
     }
     
-    // Payload is a MissionDetail but goes through the ShopState serializer pair. Reading and
+    // Payload is a ShopData but goes through the ShopState serializer pair. Reading and
     // writing must keep using the same pair.
     protected override void UnpackResponseBody(IBinaryStream reader)
     {

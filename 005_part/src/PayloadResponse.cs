@@ -6,6 +6,11 @@ public partial class PayloadResponse : ResponseBase
     // The whole currency body is one payload, and nothing else is read after it.
     protected override void UnpackResponseBody(IBinaryStream reader)
     {
-        mPayload = PacketSerializers.ReadPayload(reader);
+        mPayload = PacketSerializers.ReadOrderInfo(reader);
+    }
+
+    protected override void PackResponseBody(IBinaryStream writer)
+    {
+        PacketSerializers.WriteOrderInfo(writer, mPayload);
     }
 }

@@ -14,9 +14,9 @@ public partial class PlayerEquipmentInfo : ResponseBase
 
     private uint _flags;
 
-    // Dictionary keys are unique, so each EquipmentKey maps to at most one equipment attribute.
+    // Dictionary keys are unique, so each EquipmentAttributeKind maps to at most one equipment attribute.
     // Assigning a new dictionary replaces the whole set.
-    public Dictionary<EquipmentKey, PlayerEquipmentAttribute> Equipment
+    public Dictionary<EquipmentAttributeKind, PlayerEquipmentAttribute> Equipment
     {
         get { return _equipment; }
         set { _equipment = value; }

@@ -17,9 +17,9 @@ public partial class PlayerStateResponse : ResponseBase {
     public int Score { get { return score; } set { score = value; } }
     public bool IsPremium { get { return isPremium; } set { isPremium = value; } }
     public EntryInfo Category { get { return category; } set { category = value; } }
-    public GroupEntry Entry { get { return entry; } set { entry = value; } }
+    public Pokemon2 Entry { get { return entry; } set { entry = value; } }
     public List<Guid> Identifiers { get { return identifiers; } set { identifiers = value; } }
     // Lookups in Mapping depend on how EntryInfo defines equality and hashing.
-    public Dictionary<EntryInfo, GroupEntry> Mapping { get { return mapping; } set { mapping = value; } }
+    public Dictionary<EntryInfo, Pokemon2> Mapping { get { return mapping; } set { mapping = value; } }
     public byte Rank { get { return rank; } set { rank = value; } }
 }

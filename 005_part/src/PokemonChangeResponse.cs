@@ -14,7 +14,7 @@ public class PokemonChangeResponse : ResponseBase {
     protected override void UnpackResponseBody(IBinaryStream reader) {
         Changes = PacketSerializers.ReadPokemonAttributeChanges(reader);
         Stamp = reader.ReadUInt64();
-        Delta = reader.ReadInt32();
+        Delta = reader.ReadInt64();
     }
     #endregion
     #region Response pack method

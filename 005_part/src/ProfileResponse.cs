@@ -1,6 +1,6 @@
 [PacketAttribute(new PacketCommand[] { (PacketCommand)(short) 380 })]
 public partial class ProfileResponse : ResponseBase {
-    public DestinyTowerState Profile { get { return profile; } set { profile = value; } }
+    public DestinyTowerRecord Profile { get { return profile; } set { profile = value; } }
     #region Response unpack method
     // The whole body is one tower state read by the shared serializer. The pack method must use
     // the matching writer.

@@ -5,7 +5,7 @@ public partial class ProfileResponse2 : ResponseBase
     {
     }
 
-    public PlayerProfile Profile
+    public Player Profile
     {
         get { return _profile; }
         set { _profile = value; }
@@ -14,6 +14,11 @@ public partial class ProfileResponse2 : ResponseBase
     // The body is one player profile. Each read replaces the profile already held.
     protected override void UnpackResponseBody(IBinaryStream reader)
     {
-        Profile = PacketSerializers.ReadPlayerProfile(reader);
+        Profile = PacketSerializers.ReadPlayerInfo(reader);
+    }
+
+    protected override void PackResponseBody(IBinaryStream writer)
+    {
+        PacketSerializers.WritePlayerInfo(writer, Profile);
     }
 }

@@ -6,7 +6,7 @@ public partial class RecordsByGuidPacket : ResponseBase
 {
     
     // The setter stores the Guid-keyed dictionary itself, not a copy.
-    public Dictionary<Guid, BerryTreeState> Records
+    public Dictionary<Guid, BerryTree> Records
     {
         get
         {

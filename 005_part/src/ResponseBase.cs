@@ -2,15 +2,19 @@ using System;
 
 public abstract partial class ResponseBase : Packet
 {
-    protected abstract void UnpackResponseBody(IBinaryStream reader);
+    protected virtual void UnpackResponseBody(IBinaryStream reader)
+    {
+    }
 
-    protected abstract void PackResponseBody(IBinaryStream writer);
+    protected virtual void PackResponseBody(IBinaryStream writer)
+    {
+    }
 
     protected ResponseBase()
     {
     }
 
-    public IntArrayHolder Status
+    public ResponseStatus Status
     {
         get { return _status; }
         set { _status = value; }

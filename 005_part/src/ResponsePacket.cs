@@ -100,7 +100,7 @@ public partial class PlayerStatusResponse : ResponseBase
         set { this.pvpRecord = value; }
     }
 
-    public ProfileData Requirement
+    public GameSettings Requirement
     {
         get { return this.advRecord; }
         set { this.advRecord = value; }
@@ -288,7 +288,7 @@ public partial class PlacementResponse : ResponseBase
     {
     }
 
-    public Holder Holder
+    public PlayerStatus Holder
     {
         get { return this.holder; }
         set { this.holder = value; }
@@ -520,7 +520,7 @@ public partial class PokemonListResponse : ResponseBase
     {
     }
 
-    public List<GroupEntry> Pokemon
+    public List<Pokemon2> Pokemon
     {
         get { return this.charms; }
         set { this.charms = value; }
@@ -666,7 +666,7 @@ public partial class PokemonDetailResponse : ResponseBase
 {
     private PokemonAttribute attribute;
 
-    public List<GroupEntry> Pokemons
+    public List<Pokemon2> Pokemons
     {
         get { return this.charms; }
         set { this.charms = value; }
@@ -693,7 +693,7 @@ public partial class PokemonListUpdate : ResponseBase
     {
     }
 
-    public List<GroupEntry> Pokemons
+    public List<Pokemon2> Pokemons
     {
         get { return this.pokemons; }
         set { this.pokemons = value; }
@@ -747,7 +747,7 @@ public partial class SinglePokemonResponse : ResponseBase
     {
     }
 
-    public GroupEntry Pokemon
+    public Pokemon2 Pokemon
     {
         get { return this.charm; }
         set { this.charm = value; }
@@ -755,8 +755,13 @@ public partial class SinglePokemonResponse : ResponseBase
 
     protected override void UnpackResponseBody(IBinaryStream reader)
     {
-        // The body is a single GroupEntry in the layout used by PacketSerializers.
+        // The body is a single Pokemon2 in the layout used by PacketSerializers.
         this.charm = PacketSerializers.ReadGroupEntry(reader);
+    }
+
+    protected override void PackResponseBody(IBinaryStream writer)
+    {
+        PacketSerializers.WritePokemon(writer, charm);
     }
 }
 

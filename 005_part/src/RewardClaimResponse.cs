@@ -13,7 +13,7 @@ public partial class RewardClaimResponse : ResponseBase {
     public List<Dalnolio.Pokemon.ServerClientShared.Definations.TemplateWithCount> Items { get { return items; } set { items = value; } }
     public List<AttributeValue> Rewards { get { return rewards; } set { rewards = value; } }
     public bool HasBonus { get { return hasBonus; } set { hasBonus = value; } }
-    public MissionDetail Bonus { get { return bonus; } set { bonus = value; } }
+    public ShopData Bonus { get { return bonus; } set { bonus = value; } }
     #region Response unpack method
     // Field order is level (32-bit), experience (64-bit), item list, reward list, a bonus flag and
     // then an optional mission detail.
@@ -35,7 +35,24 @@ public partial class RewardClaimResponse : ResponseBase {
         // With the flag false no mission detail follows, and Bonus keeps whatever value it already
         // had.
         if (!HasBonus) return;
-        Bonus = PacketSerializers.ReadMissionDetail(reader);
+        Bonus = PacketSerializers.ReadShopState(reader);
+    }
+    #endregion
+    #region Response pack method
+    protected override void PackResponseBody(IBinaryStream writer) {
+        writer.Write(Level);
+        writer.Write(Experience);
+        writer.Write((byte)Items.Count);
+        foreach (var item in Items) {
+            writer.Write(item.TemplateId);
+            writer.Write((byte)item.Count);
+        }
+        writer.Write((byte)Rewards.Count);
+        foreach (var reward in Rewards)
+            PacketSerializers.WriteAttributeValue(writer, reward);
+        writer.Write(HasBonus);
+        if (!HasBonus) return;
+        PacketSerializers.WriteShopState(writer, Bonus);
     }
     #endregion
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SharedEntities;
 
 [Protocol(new PacketCommand[]{(PacketCommand)480, (PacketCommand)482})]
 public partial class EnumGuidPacket : Packet
@@ -22,6 +21,13 @@ public partial class EnumGuidPacket : Packet
 	{
 		get {return id;}
 		set{id = value;}
+	}
+	
+	
+	protected override void UnpackBody(IBinaryStream reader)
+	{
+		Kind = (AttributeKey)reader.ReadByte();
+		Id = reader.ReadGuid();
 	}
 	
 	
@@ -584,7 +590,7 @@ public class GuidDictionaryPacket : Packet
 /// its own.
 /// </summary>
 [Protocol(new PacketCommand[]{(PacketCommand)120, (PacketCommand)1, (PacketCommand)21, (PacketCommand)22, (PacketCommand)100, (PacketCommand)102, (PacketCommand)111, (PacketCommand)113, (PacketCommand)122, (PacketCommand)85, (PacketCommand)216, (PacketCommand)240, (PacketCommand)42, (PacketCommand)182, (PacketCommand)264, (PacketCommand)260, (PacketCommand)280, (PacketCommand)281, (PacketCommand)282, (PacketCommand)262, (PacketCommand)320, (PacketCommand)321, (PacketCommand)326, (PacketCommand)322, (PacketCommand)380, (PacketCommand)381, (PacketCommand)382, (PacketCommand)383, (PacketCommand)421, (PacketCommand)423, (PacketCommand)424, (PacketCommand)325, (PacketCommand)327, (PacketCommand)440, (PacketCommand)441, (PacketCommand)446, (PacketCommand)447, (PacketCommand)448, (PacketCommand)341, (PacketCommand)343, (PacketCommand)346, (PacketCommand)350, (PacketCommand)349, (PacketCommand)351, (PacketCommand)427, (PacketCommand)334, (PacketCommand)429, (PacketCommand)550, (PacketCommand)551, (PacketCommand)540, (PacketCommand)555, (PacketCommand)401, (PacketCommand)512, (PacketCommand)27, (PacketCommand)26, (PacketCommand)123, (PacketCommand)542})]
-public class MessageCatalog : RegistryBase
+public class MessageCatalog : Packet
 {
 	public MessageCatalog()
 	{

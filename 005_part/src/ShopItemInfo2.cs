@@ -31,7 +31,7 @@ public partial class ShopItemInfo2 : ResponseBase
     }
 
     // Entries is a list, so order and duplicates are kept.
-    public List<GroupEntry> Entries
+    public List<Pokemon2> Entries
     {
         get { return _entries; }
         set { _entries = value; }

@@ -96,4 +96,23 @@ public class StatsResponse : ResponseBase
         // Summary is declared first but comes last on the wire.
         Summary = PacketSerializers.ReadAttributeKey(reader);
     }
+
+    protected override void PackResponseBody(IBinaryStream writer)
+    {
+        writer.Write(Score);
+        writer.Write(Version);
+        writer.Write(Timestamp);
+        writer.Write(SessionId);
+        writer.Write(Attempts);
+        writer.Write(Retries);
+        writer.Write(Mode);
+        writer.Write(Priority);
+        writer.Write((byte)Participants.Count);
+        foreach (KeyValuePair<Guid, EntryInfo> pair in Participants)
+        {
+            writer.Write(pair.Key);
+            PacketSerializers.WriteEntryInfo(writer, pair.Value);
+        }
+        writer.Write(Summary);
+    }
 }

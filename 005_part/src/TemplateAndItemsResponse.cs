@@ -11,7 +11,7 @@ public partial class TemplateAndItemsResponse : ResponseBase
         set { _templateCounts = value; }
     }
 
-    public List<GroupEntry> Items
+    public List<Pokemon2> Items
     {
         get { return _items; }
         set { _items = value; }
@@ -40,6 +40,22 @@ public partial class TemplateAndItemsResponse : ResponseBase
         for (int i = 0; i < itemCount; i++)
         {
             Items.Add(PacketSerializers.ReadGroupEntry(reader));
+        }
+    }
+
+    protected override void PackResponseBody(IBinaryStream writer)
+    {
+        writer.Write((byte)TemplateCounts.Count);
+        foreach (KeyValuePair<string, TemplateWithCount> pair in TemplateCounts)
+        {
+            writer.Write(pair.Key);
+            writer.Write(pair.Value.Count);
+        }
+
+        writer.Write((byte)Items.Count);
+        foreach (Pokemon2 item in Items)
+        {
+            PacketSerializers.WritePokemon(writer, item);
         }
     }
 }

@@ -1,0 +1,4 @@
+public partial class AccountRecordPacket
+{
+    private GameSettings profile;
+}

@@ -1,0 +1,4 @@
+public partial class AcknowledgeResponse
+{
+    private ScoreRecord reply;
+}

@@ -1,0 +1,5 @@
+public partial class BattleSummaryResponse
+{
+    private ItemCountSnapshot location;
+    private PlayerProfile2 details;
+}

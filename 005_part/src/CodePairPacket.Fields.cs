@@ -1,0 +1,4 @@
+public partial class CodePairPacket
+{
+    private AttributeValue details;
+}

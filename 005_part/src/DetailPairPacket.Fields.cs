@@ -1,0 +1,5 @@
+public partial class DetailPairPacket
+{
+    private AttributeValue primaryDetails;
+    private AttributeValue secondaryDetails;
+}

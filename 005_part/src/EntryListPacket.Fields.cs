@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public partial class EntryListPacket
+{
+    private List<ScoreRecord> items;
+}

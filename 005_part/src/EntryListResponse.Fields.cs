@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public partial class EntryListResponse
+{
+    private List<EntryInfo> skills;
+}

@@ -1,0 +1,4 @@
+public partial class ExtendedStatsData
+{
+    private AttributeKey _header;
+}

@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public partial class GuidNamePacket
+{
+    private List<Pokemon2> entries;
+}

@@ -1,0 +1,4 @@
+public partial class GuidReferencePacket
+{
+	private TargetKind uc;
+}

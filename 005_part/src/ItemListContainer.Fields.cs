@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public partial class ItemListContainer
+{
+    private List<Pokemon2> _items;
+}

@@ -1,0 +1,4 @@
+public partial class ItemQuantityResponse
+{
+    private EventKind player;
+}

@@ -1,0 +1,4 @@
+public partial class MissionEntry
+{
+    private ShopData _mission;
+}

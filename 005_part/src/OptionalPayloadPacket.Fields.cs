@@ -1,0 +1,5 @@
+public partial class OptionalPayloadPacket
+{
+    private EntryInfo header;
+    private BattleSetup detail;
+}

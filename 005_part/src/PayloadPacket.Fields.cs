@@ -1,0 +1,4 @@
+public partial class PayloadPacket
+{
+    private ShopData payload;
+}

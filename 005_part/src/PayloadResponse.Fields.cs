@@ -1,0 +1,4 @@
+public partial class PayloadResponse
+{
+    private RechargeOrder mPayload;
+}

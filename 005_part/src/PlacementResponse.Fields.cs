@@ -1,0 +1,8 @@
+using Dalnolio.Pokemon.ServerClientShared.Definations;
+
+public partial class PlacementResponse
+{
+    private PlayerStatus holder;
+    private EventCategory location;
+    private EventKind itemRef;
+}

@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+using Dalnolio.Pokemon.ServerClientShared.Definations;
+
+public partial class PlayerEquipmentInfo
+{
+    private Dictionary<EquipmentAttributeKind, PlayerEquipmentAttribute> _equipment;
+}

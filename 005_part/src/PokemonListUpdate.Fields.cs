@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public partial class PokemonListUpdate
+{
+    private List<Pokemon2> pokemons;
+}

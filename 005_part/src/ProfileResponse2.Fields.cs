@@ -1,0 +1,4 @@
+public partial class ProfileResponse2
+{
+    private Player _profile;
+}

@@ -1,0 +1,4 @@
+public partial class ResultPacket
+{
+    private BerryTreeHistory result;
+}

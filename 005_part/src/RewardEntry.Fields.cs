@@ -1,0 +1,4 @@
+public partial class RewardEntry
+{
+    private RewardInfo _reward;
+}

@@ -1,0 +1,4 @@
+public partial class SinglePokemonResponse
+{
+    private Pokemon2 charm;
+}

@@ -1,0 +1,4 @@
+public partial class SingleValuePacket
+{
+    private EntryInfo entry;
+}

@@ -1,0 +1,4 @@
+public partial class StateResponse
+{
+    private ScoreRecord success;
+}

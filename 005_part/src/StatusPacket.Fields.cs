@@ -1,0 +1,4 @@
+public partial class StatusPacket
+{
+	private __nbc07fdc0d074166add6118ab ws;
+}

@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public partial class SyncState
+{
+    private List<Pokemon2> records;
+}

@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public partial class TeamResponse
+{
+    private List<EntryInfo> skills;
+}

@@ -1,0 +1,5 @@
+public partial class TradeStatusResponse
+{
+    private AttributeKey source;
+    private EventKind target;
+}
