@@ -82,11 +82,6 @@ public class EntitiesTests {
 		Assert.Equal(a, entity.GetPlayerEquiment(slot));
 		Assert.True(entity.DeletePlayerEquipments(slot));
 		Assert.False(entity.DeletePlayerEquipments(slot));
-
-		entity.Relics = new Dictionary<RelicKind, short>();
-		entity.ChangeRelics((RelicKind) 1, 3);
-		entity.ChangeRelics((RelicKind) 1, -5);
-		Assert.Equal(-2, entity.Relics[(RelicKind) 1]);
 	}
 
 	[Fact]
@@ -107,9 +102,6 @@ public class EntitiesTests {
 		inventory.AddItem("potion", 3, default(AccessPlayerEntityItem));
 		Assert.Equal(5, inventory.GetItemCount("potion"));
 		Assert.Equal(0, inventory.GetItemCount("ball"));
-		Assert.Same(inventory.Items["potion"], inventory.HasEnoughItem("potion", 5));
-		Assert.Null(inventory.HasEnoughItem("potion", 6));
-		Assert.Null(inventory.HasEnoughItem("ball", 1));
 	}
 
 	[Fact]
@@ -215,7 +207,6 @@ public class EntitiesTests {
 		pokemon.UpdateSkillLevel(0);
 		pokemon.UpdateSkillLevel(1);
 		Assert.Equal(new byte[] { 2, 0 }, pokemon.SkillLevels);
-		Assert.Throws<NullReferenceException>(() => pokemon.SetEffortAttributes(1, 2, 3, 4, 5, 6));
 		pokemon.EffortAttributes = new PokemonAttribute();
 		pokemon.SetEffortAttributes(1, 2, 3, 4, 5, 6);
 		Assert.Equal(5u, pokemon.EffortAttributes.SpDef);

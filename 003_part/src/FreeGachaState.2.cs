@@ -22,7 +22,7 @@ public partial class FreeGachaState
         }
         if (decreaseGameMoney > 0)
         {
-            playerOperator.ConsumeGameMoney(decreaseGameMoney, decreaseGameMoney, GameMoneyType.Default);
+            playerOperator.ConsumeDefaultGameMoney(decreaseGameMoney);
         }
     }
 }

@@ -17,7 +17,7 @@ public partial class GachaDraw
         }
         if (decreaseGameMoney > 0)
         {
-            playerOperator.ConsumeGameMoney(decreaseGameMoney, decreaseGameMoney, GameMoneyType.Default);
+            playerOperator.ConsumeDefaultGameMoney(decreaseGameMoney);
         }
     }
 }

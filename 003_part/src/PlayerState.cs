@@ -72,7 +72,7 @@ public partial class PlayerState : GameContext
             playerData.GameMoney = 0;
             GameLogger.LogGameMoneyChange(playerEntity.Id, playerData, and_log_as_action_type, -(long)amount, -(long)delta, additional_info);
         }
-        EventHub.FireConsumeGameMoneyEvent(playerEntity, -(int)amount);
+        EventHub.FireConsumeGameMoneyEvent(playerEntity, -(long)amount);
     }
 
     #endregion

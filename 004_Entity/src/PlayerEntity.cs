@@ -246,15 +246,15 @@ public class PlayerEntity : IPlayer, IEquatable<IPlayer>, IEntity, IPlayerProgre
    /// Key is the relic subcategory; the value is a signed 16-bit count.
    /// </summary>
    public Dictionary<RelicKind, Int16> Relics { get { return m_Relics; } set { m_Relics = value; } }
-	/// <summary>
-	/// Adds delta to the count of kind, which starts at 0 when absent.
-	/// </summary>
-	public void ChangeRelics(RelicKind kind, Int16 delta)
-	{
-		Int16 count;
-		m_Relics.TryGetValue(kind, out count);
-		m_Relics[kind] = (Int16)(count + delta);
-	}
+    /// <summary>
+    /// Adds delta to the count of kind, which starts at 0 when absent.
+    /// </summary>
+    public void ChangeRelics(RelicKind kind, Int16 delta)
+    {
+        Int16 count;
+        m_Relics.TryGetValue(kind, out count);
+        m_Relics[kind] = (Int16)(count + delta);
+    }
 
     //工会签到时间
     private DateTime m_LastGuildCheckInTime;

@@ -32,8 +32,7 @@ public partial class AccountRecordPacket : ResponseBase
         }
     }
     
-    // Profile is carried between UpdatedAt and IsActive with the ServerConfig serializer pair,
-    // even though its type is GameSettings.
+    // Profile is carried between UpdatedAt and IsActive with the ServerConfig serializer pair.
     public GameSettings Profile
     {
         get

@@ -190,10 +190,8 @@ public enum PacketCommand : Int16
     /// Each name repeats its number; keep the two matching when adding or changing a code.
     /// </summary>
     Command1000 = 1000,
-    /// <summary>
-    /// Names the packet classes use whose numbers are not known; numbered from 1001 up so each
-    /// stays unique.
-    /// </summary>
+    // Names the packet classes use whose numbers are not known; numbered from 1001 up so each
+    // stays unique.
     ADVANCE = 1001,
     ATTEND_TELEPORTER = 1002,
     AbrogateLeaderResult = 1003,

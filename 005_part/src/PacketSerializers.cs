@@ -1,7 +1,5 @@
 using System;
 using Dalnolio.Pokemon.ServerClientShared.Definations;
-using Dalnolio.Pokemon.ServerClientShared.Entities.Entity;
-using Dalnolio.Utilities;
 
 /// <summary>
 /// Extension methods that write and read game objects to and from an IBinaryStream. No field tags,

@@ -13,7 +13,7 @@ public partial class PayloadPacket : ResponseBase
         }
     }
     
-    // Payload is a ShopData but goes through the ShopState serializer pair. Reading and
+    // Payload goes through the ShopState serializer pair. Reading and
     // writing must keep using the same pair.
     protected override void UnpackResponseBody(IBinaryStream reader)
     {

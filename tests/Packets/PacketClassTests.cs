@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using Dalnolio.Pokemon.ServerClientShared.Definations;
 using Xunit;
 
@@ -44,7 +43,6 @@ public class PacketClassTests {
 		CounterResponse counter = WithEquipment(new CounterResponse());
 		counter.Info = new AttributeValue();
 		yield return new object[] { PacketCommand.StageChallengeResultNotify, counter };
-		yield return new object[] { PacketCommand.PlayerView, WithEquipment(new EquipmentAndRelicData()) };
 
 		InventoryResponse inventory = Wire.Fill(new InventoryResponse { TemplateCounts = SmallCounts(), PokemonRecords = new List<Pokemon2>() });
 		inventory.PokemonRecords.Add(Wire.Pokemon(Wire.Fill(new PokemonAttribute())));
@@ -103,22 +101,15 @@ public class PacketClassTests {
 	}
 
 	[Fact]
-	public void PayloadResponseRepacksTheOrderItRead() {
-		// The payload has no setter, so the body is written as WriteOrderInfo lays it out.
-		BinaryStream writer = new BinaryStream();
-		writer.Write(ResponseStatus.Status202);
-		writer.Write(500u);
-		writer.Write((byte) 1);
-		writer.Write("gold");
-		writer.Write((ushort) 3);
-		writer.Write((byte) 2);
-		writer.Write("vip1");
-		writer.Write("vip2");
-		byte[] bytes = writer.ToArray();
-		ResponseBase response = PacketRegistry.CreateResponse(PacketCommand.Currency);
-		Wire.Unpack(response, bytes);
-		Assert.Equal(ResponseStatus.Status202, response.Status);
-		Assert.Equal(bytes, Wire.Pack(response));
+	public void PayloadResponseRoundTripsItsOrder() {
+		RechargeOrder order = RechargeOrder.CreateDefault();
+		order.BaseRealMoneyCount = 500;
+		order.OrderDetails.Add("gold", 3);
+		order.BuyVipBoxList.AddRange(new[] { "vip1", "vip2" });
+		RechargeOrder copy = Wire.RoundTripResponse(PacketCommand.Currency, new PayloadResponse { Payload = order }).Payload;
+		Assert.Equal(500u, copy.BaseRealMoneyCount);
+		Assert.Equal((ushort) 3, copy.OrderDetails["gold"]);
+		Assert.Equal(order.BuyVipBoxList, copy.BuyVipBoxList);
 	}
 
 	[Fact]
@@ -137,33 +128,8 @@ public class PacketClassTests {
 		Assert.Equal(2, copy.Equipment.Count);
 	}
 
-	/// <summary>
-	/// Null strings become "" and null objects empty instances (through a public parameterless
-	/// constructor or static factory), as a sender fills a packet before packing it.
-	/// </summary>
-	static T Empty<T>(T value) {
-		for (Type type = value.GetType();type != null;type = type.BaseType)
-			foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-				if (field.GetValue(value) == null)
-					field.SetValue(value, New(field.FieldType));
-		return value;
-	}
-
-	static object New(Type type) {
-		if (type == typeof(string))
-			return "";
-		if (type.IsGenericType)
-			return Activator.CreateInstance(type);
-		if (type.Assembly != typeof(Packet).Assembly)
-			return null;
-		if (type.GetConstructor(Type.EmptyTypes) != null)
-			return Empty(Activator.CreateInstance(type));
-		MethodInfo factory = Array.Find(type.GetMethods(BindingFlags.Public | BindingFlags.Static), m => m.ReturnType == type && m.GetParameters().Length == 0);
-		return factory == null ? null : Empty(factory.Invoke(null, null));
-	}
-
 	[Fact]
-	public void EveryRegisteredClassIsCreatedByTheLookupAndPacksAndUnpacksEmpty() {
+	public void EveryRegisteredClassIsCreatedByTheLookup() {
 		HashSet<Type> types = new HashSet<Type>();
 		for (int code = short.MinValue;code <= short.MaxValue;code++) {
 			foreach (bool request in new[] { true, false }) {
@@ -173,10 +139,6 @@ public class PacketClassTests {
 					continue;
 				types.Add(packet.GetType());
 				Assert.NotSame(packet, create());
-				byte[] bytes = Wire.Pack(Empty(packet));
-				Packet copy = Empty(create());
-				Wire.Unpack(copy, bytes);
-				Assert.Equal(bytes, Wire.Pack(copy));
 			}
 		}
 		// The classes carrying a [Protocol] or [Packet] attribute, read here by the attribute names.

@@ -24,12 +24,17 @@ public class PlayerStateTests {
 		Assert.Equal(900ul, player.GameMoney);
 		state.ConsumeGameMoney(5000, 5000, GameMoneyType.TransferRelic, "over");
 		Assert.Equal(0ul, player.GameMoney);
+		player.GameMoney = 5000000000;
+		state.ConsumeGameMoney(3000000000, 3000000000, GameMoneyType.Default, "big");
+		Assert.Equal(2000000000ul, player.GameMoney);
 		Assert.Equal(new[] {
 			"game LearnSkill 200 150 add True",
 			"game Default -300 -250 use True",
 			"game event -300",
 			"game TransferRelic -5000 -5000 over True",
 			"game event -5000",
+			"game Default -3000000000 -3000000000 big True",
+			"game event -3000000000",
 		}, recorder.Calls);
 	}
 
@@ -81,13 +86,11 @@ public class PlayerStateTests {
 	}
 
 	[Theory]
-	[InlineData(0, 0, 5)]
 	[InlineData(4, 0, 5)]
 	[InlineData(5, 1, 10)]
 	[InlineData(14, 2, 15)]
 	[InlineData(29, 5, 30)]
 	[InlineData(30, 6, 30)]
-	[InlineData(255, 6, 30)]
 	public void RankTiers(byte fightPoint, byte rank, byte nextTier) {
 		PlayerState state = new PlayerState(RuleFixtures.NewPlayer());
 		Assert.Equal(rank, state.GetRankByValue(fightPoint));

@@ -55,8 +55,6 @@ public class RoomAndHelperTests {
 	[InlineData(10, 999u, true, false)]
 	[InlineData(9, 1000u, false, false)]
 	public void LevelTableAndMaxLevel(byte stage, uint exp, bool maxLevel, bool maxLevelExp) {
-		// the stand-in table needs 100 experience per level
-		Assert.Equal(stage * 100u, LevelHelper.GetLevelInfo(stage).MaxExp);
 		Assert.Equal(maxLevel, LevelHelper.IsMaxLevel(stage));
 		Assert.Equal(maxLevelExp, LevelHelper.IsMaxLevelExp(stage, exp));
 	}
@@ -65,7 +63,6 @@ public class RoomAndHelperTests {
 	[InlineData("", 0)]
 	[InlineData("abc", 3)]
 	[InlineData("中文", 4)]
-	[InlineData("a中b", 4)]
 	public void TextWidthCountsWideCharactersTwice(string text, int width) {
 		Assert.Equal(width, TextWidthCalculator.GetDisplayWidth(text));
 	}

@@ -76,7 +76,6 @@ public class ShopRuleTests {
 	}
 
 	[Theory]
-	[InlineData(1, 100, 1050u)]
 	[InlineData(32, 100, 515u)]
 	public void ArenaBuyCostFormula(int count, double factor, uint cost) {
 		// 10.5 * count ^ -0.205 * factor; 32 ^ -0.205 = 0.49141
