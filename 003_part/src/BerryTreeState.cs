@@ -40,7 +40,7 @@ public partial class BerryTreeState : GameContext
 
     public int MaxStealCount => BerryConfiguration.MaxStealCount;
 
-    public int RemainingStealCount => MaxStealCount - ((BerryTree)Provider).BeWateredHistory.Count;
+    public int RemainingStealCount => MaxStealCount - ((BerryTree)Provider).BeStolenHistory.Count;
 
     public bool HasWatered()
     {

@@ -192,10 +192,7 @@ public partial class PokemonStats : GameContext
 
         var oldFightPoint = _provider.PokemonFightPoint;
 
-        if (cachedPokemonAttribute == null)
-        {
-            cachedPokemonAttribute = this.GetAttributeForLevel(newLevel);
-        }
+        cachedPokemonAttribute = this.GetAttributeForLevel(newLevel);
 
         UpdateFightPoint();
 

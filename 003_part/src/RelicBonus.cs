@@ -25,7 +25,7 @@ public partial class RelicBonus : GameContext
         {
             RelicTemplate oldTemplate = Resources.FindTemplateFromCache<RelicTemplate>(relicAttribute.TemplateId);
             if (relicAttribute.Level == oldTemplate.MaxLevel)
-                return 0;
+                continue;
 
             result += oldTemplate.MaxAttribute[relicAttribute.Level].AttributeA;
         }
@@ -41,7 +41,7 @@ public partial class RelicBonus : GameContext
         {
             RelicTemplate oldTemplate = Resources.FindTemplateFromCache<RelicTemplate>(relicAttribute.TemplateId);
             if (relicAttribute.Level == oldTemplate.MaxLevel)
-                return 0;
+                continue;
 
             result += oldTemplate.MaxAttribute[relicAttribute.Level].AttributeB;
         }

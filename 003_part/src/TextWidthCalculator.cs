@@ -22,7 +22,7 @@ public static class TextWidthCalculator
                 length += 2;
             }
 
-            if (byteSize == 1)
+            if (byteSize == 1 || byteSize == 2)
             {
                 length += 1;
             }

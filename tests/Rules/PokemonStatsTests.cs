@@ -47,6 +47,14 @@ public class PokemonStatsTests {
 		Assert.Equal(1809u, pokemon.PokemonFightPoint);
 		Assert.Equal(809, oldFightPoint);
 		Assert.Equal(5809u, player.FightPoint);
+		uint addExp;
+		byte levelUpCount;
+		stats.GainExperience(player, 301, new PlayerState(player), out oldFightPoint, out newFightPoint, out addExp, out levelUpCount);
+		// level 4: Hp 76 * 4 * 0.17 + 238 = 289.68, others 70 * 0.68 + 85 = 132.6: 3 * 289 + 8.6 * 132 = 2002.2, rounded up
+		Assert.Equal(4, pokemon.Level);
+		Assert.Equal(2003u, pokemon.PokemonFightPoint);
+		Assert.Equal(194, oldFightPoint);
+		Assert.Equal(6003u, player.FightPoint);
 	}
 
 	[Fact]

@@ -46,8 +46,9 @@ public class RelicTests {
 		Assert.Equal(20u + 100u, bonus.RelicFightPoint);
 		Assert.Equal(90u, bonus.GetFightPointFromLevel(3));
 		equipment.RelicAttributes["r2"].Level = 2;
-		Assert.Equal(0u, bonus.GetRelicAttributeTotalA());
-		Assert.Equal(0u, bonus.GetRelicAttributeTotalB());
+		// a relic at its max level adds nothing; the others still count
+		Assert.Equal(3u, bonus.GetRelicAttributeTotalA());
+		Assert.Equal(4u, bonus.GetRelicAttributeTotalB());
 	}
 
 	[Theory]

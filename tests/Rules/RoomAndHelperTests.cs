@@ -63,6 +63,7 @@ public class RoomAndHelperTests {
 	[InlineData("", 0)]
 	[InlineData("abc", 3)]
 	[InlineData("中文", 4)]
+	[InlineData("café", 4)]
 	public void TextWidthCountsWideCharactersTwice(string text, int width) {
 		Assert.Equal(width, TextWidthCalculator.GetDisplayWidth(text));
 	}

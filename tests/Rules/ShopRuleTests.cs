@@ -119,7 +119,7 @@ public class ShopRuleTests {
 		Assert.Equal(11, state.MaxWaterCount);
 		Assert.Equal(8, state.RemainingWaterCount);
 		Assert.Equal(4, state.MaxStealCount);
-		Assert.Equal(1, state.RemainingStealCount);
+		Assert.Equal(2, state.RemainingStealCount);
 		Assert.Equal(5, new BerryTreeState(NewTree(), config).MaxWaterCount);
 	}
 
