@@ -7,14 +7,14 @@ using Dalnolio.Pokemon.ServerClientShared.Definations;
 [PacketAttribute(new PacketCommand[] { PacketCommand.LootBoxResult })]
 public class InventorySnapshotResponse : ResponseBase
 {
-    Dictionary<string, TemplateWithCount> mTemplates;
+    Dictionary<string, TemplateWithCount> mTemplates = new Dictionary<string, TemplateWithCount>();
 
     public Dictionary<string, TemplateWithCount> Templates
     {
         get { return mTemplates; }
         set { mTemplates = value; }
     }
-    List<Pokemon2> mRequirements;
+    List<Pokemon2> mRequirements = new List<Pokemon2>();
 
     public List<Pokemon2> Requirements
     {
@@ -22,7 +22,7 @@ public class InventorySnapshotResponse : ResponseBase
         set { mRequirements = value; }
     }
 
-    List<AttributeValue> mRewards;
+    List<AttributeValue> mRewards = new List<AttributeValue>();
     public List<AttributeValue> Rewards
     {
         get { return mRewards; }

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 [Packet(new PacketCommand[] { PacketCommand.Command382 })]
 public class ItemGroupsResponse : ResponseBase
 {
-	public Dictionary<byte, List<string>> Groups { get; set; }
-	public Dictionary<byte, AttributeKey> Attributes { get; set; }
+	public Dictionary<byte, List<string>> Groups { get; set; } = new Dictionary<byte, List<string>>();
+	public Dictionary<byte, AttributeKey> Attributes { get; set; } = new Dictionary<byte, AttributeKey>();
 	public byte StartIndex { get; set; }
 	public byte EndIndex { get; set; }
 

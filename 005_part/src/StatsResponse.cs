@@ -67,7 +67,7 @@ public class StatsResponse : ResponseBase
         get { return mPriority; }
         set { mPriority = value; }
     }
-    Dictionary<Guid, EntryInfo> participants;
+    Dictionary<Guid, EntryInfo> participants = new Dictionary<Guid, EntryInfo>();
     public Dictionary<Guid, EntryInfo> Participants
     {
         get { return participants; }

@@ -92,6 +92,15 @@ public class PacketClassTests {
 		Wire.RoundTripResponse(command, response);
 	}
 
+	[Theory]
+	[InlineData(PacketCommand.LootBoxResult)]
+	[InlineData(PacketCommand.Command382)]
+	[InlineData(PacketCommand.Forum)]
+	public void LookupInstancesCreateTheListsTheyUnpackInto(PacketCommand command) {
+		object[] row = new List<object[]>(Mirrors()).Find(r => (PacketCommand) r[0] == command);
+		Wire.RoundTrip((ResponseBase) row[1], PacketRegistry.CreateResponse(command));
+	}
+
 	[Fact]
 	public void TemplateAndItemsResponseRoundTrips() {
 		// It carries no command attribute, so the receiver creates it itself.
