@@ -42,15 +42,13 @@ public class MailMessage : IMail<string>, IEntity
     {
         get
         {
-            if (this.m_AttachmentCount < 0) {
-                this.m_AttachmentCount =Pokemons.Count
-                                    + Items.Count
-                                    + PlayerEquipmentTemplates.Count
-                                    + (Exp > 0 ? 1 : 0)
-                                    + (GameMoney > 0 ? 1 : 0)
-                                    + (RealMoney > 0 ? 1 : 0)
-                                    + (Honor > 0 ? 1 : 0);
-            }
+            this.m_AttachmentCount =Pokemons.Count
+                                + Items.Count
+                                + PlayerEquipmentTemplates.Count
+                                + (Exp > 0 ? 1 : 0)
+                                + (GameMoney > 0 ? 1 : 0)
+                                + (RealMoney > 0 ? 1 : 0)
+                                + (Honor > 0 ? 1 : 0);
 
             return this.m_AttachmentCount;
         }
